@@ -47,7 +47,7 @@ namespace chk_update_rep
         {
             try
             {
-                DataSet ds_confighos = new bsql().BdsBridezoServer("select codehos from hosdata.confighos;", "");
+                DataSet ds_confighos = new bsql().BdsHimproServer("select codehos from hosdata.confighos;", "");
                 if (ds_confighos.Tables[0].Rows.Count > 0)
                 {
                     bglobal.pubhoscode=ds_confighos.Tables[0].Rows[0][0].ToString();
@@ -62,7 +62,7 @@ namespace chk_update_rep
                 DataSet ds_pass;
                 DataSet ds_md5;
                 //เลือกหา User ใน MySQL Server
-                ds_pass = new bsql().BdsBridezoServer("select cast(netpass as char) netpass,date_format(expire,'%Y-%m-%d') expire,username from hosdata.user where userlogin='" + MySqlHelper.EscapeString(txtUser.Text) + "' ", "himusr");
+                ds_pass = new bsql().BdsHimproServer("select cast(netpass as char) netpass,date_format(expire,'%Y-%m-%d') expire,username from hosdata.user where userlogin='" + MySqlHelper.EscapeString(txtUser.Text) + "' ", "himusr");
                 if (ds_pass.Tables.Count == 0)
                 {
                     bglobal.chkMainOn = false;
@@ -88,7 +88,7 @@ namespace chk_update_rep
                 }
 
                 //นำ password ไป MD5 ความหมาย Encrypt แบบ MD5
-                ds_md5 = new bsql().BdsBridezoServer("select cast(md5('" + ascii.ToString() + "') as char) netpass ", "usrpass");
+                ds_md5 = new bsql().BdsHimproServer("select cast(md5('" + ascii.ToString() + "') as char) netpass ", "usrpass");
                 if (ds_md5.Tables["usrpass"].Rows.Count > 0)
                 {  //เก็บค่า password
                     input_passwd_denied = ds_md5.Tables["usrpass"].Rows[0]["netpass"].ToString();
@@ -170,7 +170,7 @@ namespace chk_update_rep
             DataSet ds = new DataSet();
             int int_row = 0;
 
-            ds = new bsql().BdsBridezoServer("select 1", "test");
+            ds = new bsql().BdsHimproServer("select 1", "test");
 
             try
             {
@@ -193,7 +193,7 @@ namespace chk_update_rep
             string tmp = txtPasswd.Text;
             DataSet ds;
             //ตรวจสอบ userlogin ว่า ระบุมาหรือไม่ ?
-            ds = new bsql().BdsBridezoServer("select cast(netpass as char) netpass,date_format(expire,'%Y-%m-%d') expire,userlogin,username,date_format(lastchgpwd,'%Y-%m-%d') lastchgpwd from hosdata.user where userlogin='" + MySqlHelper.EscapeString(txtUser.Text) + "' ", "himusr");
+            ds = new bsql().BdsHimproServer("select cast(netpass as char) netpass,date_format(expire,'%Y-%m-%d') expire,userlogin,username,date_format(lastchgpwd,'%Y-%m-%d') lastchgpwd from hosdata.user where userlogin='" + MySqlHelper.EscapeString(txtUser.Text) + "' ", "himusr");
 
             if (ds.Tables["himusr"].Rows.Count > 0)
             {

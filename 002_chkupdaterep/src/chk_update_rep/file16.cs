@@ -158,7 +158,7 @@ namespace chk_update_rep
                 // later stages that read pqueue through that table find a row to join. This runs
                 // on the UI thread before any stage starts. The pcucode subquery must return
                 // exactly one row.
-                DataSet ds_pcu_seq = new bsql().BdsBridezoServer(@"select (select codehos from hosdata.confighos where codehos<>'00000') as pcucode,date_format(a.regdate,'%Y%m%d') date_serv,a.hn pid,a.frequency,b.pqueue from opd.opd a left join pcu.pcu_seq b on a.regdate=b.regdate and a.hn=b.hn and a.frequency=b.frequency where a.regdate > '2011-10-01'  and b.pqueue is null  union select (select codehos from hosdata.confighos where codehos<>'00000') as pcucode,date_format(a.regdate,'%Y%m%d') date_serv,a.hn pid,a.frequency,b.pqueue from pcu.pcu a left join pcu.pcu_seq b on a.regdate=b.regdate and a.hn=b.hn and a.frequency=b.frequency where a.regdate > '2011-10-01'  and b.pqueue is null ", "s");
+                DataSet ds_pcu_seq = new bsql().BdsHimproServer(@"select (select codehos from hosdata.confighos where codehos<>'00000') as pcucode,date_format(a.regdate,'%Y%m%d') date_serv,a.hn pid,a.frequency,b.pqueue from opd.opd a left join pcu.pcu_seq b on a.regdate=b.regdate and a.hn=b.hn and a.frequency=b.frequency where a.regdate > '2011-10-01'  and b.pqueue is null  union select (select codehos from hosdata.confighos where codehos<>'00000') as pcucode,date_format(a.regdate,'%Y%m%d') date_serv,a.hn pid,a.frequency,b.pqueue from pcu.pcu a left join pcu.pcu_seq b on a.regdate=b.regdate and a.hn=b.hn and a.frequency=b.frequency where a.regdate > '2011-10-01'  and b.pqueue is null ", "s");
                 int i = ds_pcu_seq.Tables[0].Rows.Count;
                 for (int j = 0; j < i; j++)
                 {
@@ -277,7 +277,7 @@ namespace chk_update_rep
             try
             {
                 dc.start();
-                lblServer.Text = dc.strBridezoServer;
+                lblServer.Text = dc.strHimproServer;
 
                 // First set the day to 01
                 mskDate1.Text = "01" + new butil1().ToTdate(DateTime.Now).Substring(2);
@@ -298,7 +298,7 @@ namespace chk_update_rep
                 // Every row starts with a null chk, so no class is ticked and a run is unfiltered
                 // until the user ticks some. AutoGenerateColumns is off, so only the designer
                 // columns appear; code is hidden but still read by btnQuery_Click.
-                ds_class = new bsql().BdsBridezoServer("select null chk,code,name from hos.insclasses ;", "s");
+                ds_class = new bsql().BdsHimproServer("select null chk,code,name from hos.insclasses ;", "s");
 
                 dtg_class.DataSource = ds_class.Tables[0];
 
@@ -446,7 +446,7 @@ namespace chk_update_rep
             // and 'HIP' are compared as 'uc' and 'hip', and 'UCS' comes back as "ucs", which is
             // why welcode is uppercased below. Class codes in strConPtClass are lowercased in the
             // same way, so whether they match depends on the collation of the columns.
-            dsData = new bsql().BdsBridezoServer(strSQL.ToLower(), "ins");
+            dsData = new bsql().BdsHimproServer(strSQL.ToLower(), "ins");
             int i;
             i = dsData.Tables[0].Rows.Count;
             intAmo_query = i;
@@ -687,7 +687,7 @@ namespace chk_update_rep
             strSQL += "select a.hn,b.ptprovince,b.ptamphur,b.ptnation,b.ptoccupat,b.married,concat(year(b.ptdob),'-',date_format(b.ptdob,'%m-%d')) ptdob,b.pttitle,b.ptfname,b.ptlname,b.cardid,b.ptsex from ipd.ipd a left join pt.pt b on a.hn=b.hn where a.datedsc between '" + strDate1 + "' and '" + strDate2 + "' and left(a.hn,1)<>'x' " + strConPtClass + " group by a.hn";
             new datacenter().CreateTextFile("1pat.txt", strSQL, "", false);
             DataSet dsData = new DataSet();
-            dsData = new bsql().BdsBridezoServer(strSQL.ToLower(), "pat");
+            dsData = new bsql().BdsHimproServer(strSQL.ToLower(), "pat");
             int i;
             i = dsData.Tables[0].Rows.Count;
             intAmo_query = i;
@@ -977,7 +977,7 @@ namespace chk_update_rep
             }
             new datacenter().CreateTextFile("1opd.txt", strSQL, "", false);
             DataSet dsData = new DataSet();
-            dsData = new bsql().BdsBridezoServer(strSQL.ToLower(), "s");
+            dsData = new bsql().BdsHimproServer(strSQL.ToLower(), "s");
             int i;
             i = dsData.Tables[0].Rows.Count;
             intAmo_query = i;
@@ -1118,7 +1118,7 @@ namespace chk_update_rep
 
             new datacenter().CreateTextFile("1orf.txt", strSQL, "", false);
             DataSet dsData = new DataSet();
-            dsData = new bsql().BdsBridezoServer(strSQL.ToLower(), "s");
+            dsData = new bsql().BdsHimproServer(strSQL.ToLower(), "s");
             int i;
             i = dsData.Tables[0].Rows.Count;
             intAmo_query = i;
@@ -1254,7 +1254,7 @@ namespace chk_update_rep
             }
             new datacenter().CreateTextFile("1odx.txt", strSQL, "", false);
             DataSet dsData = new DataSet();
-            dsData = new bsql().BdsBridezoServer(strSQL.ToLower(), "s");
+            dsData = new bsql().BdsHimproServer(strSQL.ToLower(), "s");
             int i;
             i = dsData.Tables[0].Rows.Count;
             intAmo_query = i;
@@ -1397,7 +1397,7 @@ namespace chk_update_rep
             }
             new datacenter().CreateTextFile("1oop.txt", strSQL, "", false);
             DataSet dsData = new DataSet();
-            dsData = new bsql().BdsBridezoServer(strSQL.ToLower(), "s");
+            dsData = new bsql().BdsHimproServer(strSQL.ToLower(), "s");
             int i;
             i = dsData.Tables[0].Rows.Count;
             intAmo_query = i;
@@ -1534,7 +1534,7 @@ namespace chk_update_rep
 
             new datacenter().CreateTextFile("1ipd.txt", strSQL, "", false);
             DataSet dsData = new DataSet();
-            dsData = new bsql().BdsBridezoServer(strSQL.ToLower(), "s");
+            dsData = new bsql().BdsHimproServer(strSQL.ToLower(), "s");
             int i;
             i = dsData.Tables[0].Rows.Count;
             intAmo_query = i;
@@ -1697,7 +1697,7 @@ namespace chk_update_rep
             strSQL = "select * from (select a.an,'2' as REFERTYPE,(select sendtohos from hosdata.sendrefer where hn=a.hn and an=a.an order by daterefer desc limit 1)   as refer from ipd.ipd a where a.datedsc between '" + strDate1 + "' and '" + strDate2 + "' and left(a.hn,1)<>'x' and a.dsc_type='TYDSC4'" + strConPtClass + ") as cc where refer is not null";
             new datacenter().CreateTextFile("1irf.txt", strSQL, "", false);
             DataSet dsData = new DataSet();
-            dsData = new bsql().BdsBridezoServer(strSQL.ToLower(), "s");
+            dsData = new bsql().BdsHimproServer(strSQL.ToLower(), "s");
             int i;
             i = dsData.Tables[0].Rows.Count;
             intAmo_query = i;
@@ -1822,7 +1822,7 @@ namespace chk_update_rep
 
             new datacenter().CreateTextFile("1idx.txt", strSQL, "", false);
             DataSet dsData = new DataSet();
-            dsData = new bsql().BdsBridezoServer(strSQL.ToLower(), "s");
+            dsData = new bsql().BdsHimproServer(strSQL.ToLower(), "s");
             int i;
             i = dsData.Tables[0].Rows.Count;
             intAmo_query = i;
@@ -1950,7 +1950,7 @@ namespace chk_update_rep
             strSQL = "select a.optype,b.regist_no DROPID,a.doctor,a.an,a.oper,concat(year(a.startdate),'-',date_format(a.startdate,'%m-%d')) DATEIN,a.start_time timein,concat(year(a.enddate),'-',date_format(a.enddate,'%m-%d')) DATEOUT,a.end_time timeout from ipd.ioper a left join hosdata.user b on a.doctor=b.username left join ipd.ipd c on a.an=c.an and a.hn=c.hn where a.dsc_date between '" + strDate1 + "' and '" + strDate2 + "' and left(a.hn,1)<>'x' ";
             new datacenter().CreateTextFile("1iop.txt", strSQL, "", false);
             DataSet dsData = new DataSet();
-            dsData = new bsql().BdsBridezoServer(strSQL.ToLower(), "s");
+            dsData = new bsql().BdsHimproServer(strSQL.ToLower(), "s");
             int i;
             i = dsData.Tables[0].Rows.Count;
             intAmo_query = i;
@@ -2088,7 +2088,7 @@ namespace chk_update_rep
             strSQL += " select 'IPD' data,c.cardid,a.hn,a.an,concat(year(a.regdate),'-',date_format(a.regdate,'%m-%d')) regdate,a.frequency,' ' seq,a.ptclass,b.drgcode from ipd.ipd a left join hos.insclasses b on a.ptclass=b.code left join pt.pt c on a.hn=c.hn where a.datedsc between '" + strDate1 + "' and '" + strDate2 + "' and left(a.hn,1)<>'x' " + strConPtClass;
             new datacenter().CreateTextFile("1cht.txt", strSQL, "", false);
             DataSet dsData = new DataSet();
-            dsData = new bsql().BdsBridezoServer(strSQL.ToLower(), "s");
+            dsData = new bsql().BdsHimproServer(strSQL.ToLower(), "s");
             int i;
             i = dsData.Tables[0].Rows.Count;
             intAmo_query = i;
@@ -2128,7 +2128,7 @@ namespace chk_update_rep
                                 sql += "select sum(price) isum  from pcu.lab_order_pcu where pcucode='" + MySqlHelper.EscapeString(strPcuCode) + "' and regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + " union ";
                                 sql += "select sum(price) isum  from pcu.xray_order_pcu where pcucode='" + MySqlHelper.EscapeString(strPcuCode) + "' and regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + " union ";
                                 sql += "select sum(price) isum  from pcu.other_order_pcu where pcucode='" + MySqlHelper.EscapeString(strPcuCode) + "' and regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + "  ";
-                                DataSet ds_price = new bsql().BdsBridezoServer(sql, "pr");
+                                DataSet ds_price = new bsql().BdsHimproServer(sql, "pr");
                                 try
                                 {
                                     for (int j = 0; j < ds_price.Tables[0].Rows.Count; j++)
@@ -2151,7 +2151,7 @@ namespace chk_update_rep
                                 sql = "select sum(isum) as isum from  (select sum(ptpaid) isum from hos_bill.billopd where regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + "  and status='OK' union ";
                                 sql += "select sum(ptpaid) isum from hos_bill.billpcu where regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + "  and status='OK') as bb ";
 
-                                DataSet ds_paid = new bsql().BdsBridezoServer(sql, "pr");
+                                DataSet ds_paid = new bsql().BdsHimproServer(sql, "pr");
                                 if (ds_paid.Tables[0].Rows.Count > 0)
                                 {
                                     paid = new butil1().strtonum(ds_paid.Tables[0].Rows[0]["isum"].ToString().Trim());
@@ -2164,7 +2164,7 @@ namespace chk_update_rep
                         else
                         {
                             // If the admission has no cost row, total and paid stay at 0.
-                            DataSet ds_amo = new bsql().BdsBridezoServer("select cost_total,pt_paid from ipd_cost.cost where an='" + MySqlHelper.EscapeString(dsData.Tables[0].Rows[ia]["an"].ToString().Trim()) + "' ", "s");
+                            DataSet ds_amo = new bsql().BdsHimproServer("select cost_total,pt_paid from ipd_cost.cost where an='" + MySqlHelper.EscapeString(dsData.Tables[0].Rows[ia]["an"].ToString().Trim()) + "' ", "s");
                             if (ds_amo.Tables[0].Rows.Count > 0)
                             {
                                 total = new butil1().strtonum(ds_amo.Tables[0].Rows[0]["cost_total"].ToString().Trim());
@@ -2306,7 +2306,7 @@ namespace chk_update_rep
            
              new datacenter().CreateTextFile("1cha.txt", strSQL, "", false);
              DataSet dsData = new DataSet();
-             dsData = new bsql().BdsBridezoServer(strSQL.ToLower(), "s");
+             dsData = new bsql().BdsHimproServer(strSQL.ToLower(), "s");
             int i;
             i = dsData.Tables[0].Rows.Count;
             intAmo_query = i;
@@ -2346,7 +2346,7 @@ namespace chk_update_rep
                             strSQL_s += ") as bb left join hos.pricegroup on bb.pricegroup=pricegroup.code group by pricegroup";
                             new datacenter().CreateTextFile("1cha_s_opd.txt", strSQL_s, "", false);
 
-                            DataSet dsData_s = new bsql().BdsBridezoServer(strSQL_s, "s");
+                            DataSet dsData_s = new bsql().BdsHimproServer(strSQL_s, "s");
                             for (int j = 0; j < dsData_s.Tables[0].Rows.Count; j++)
                             {
 
@@ -2483,7 +2483,7 @@ namespace chk_update_rep
                             strSQL_s += "select gr15,paid_gr15,'F1' cost_type,'F2' paid_type from ipd_cost.cost where an='" + qan + "' and hn='" + qhn + "' union ";
                             strSQL_s += "select gr16,paid_gr16,'G1' cost_type,'G2' paid_type from ipd_cost.cost where an='" + qan + "' and hn='" + qhn + "') as bb left join ipd_cost.cost_type on bb.cost_type=cost_type.code group by cost_type ";
                             new datacenter().CreateTextFile("1cha_san.txt", strSQL_s, "", false);
-                            DataSet dsData_s = new bsql().BdsBridezoServer(strSQL_s, "s");
+                            DataSet dsData_s = new bsql().BdsHimproServer(strSQL_s, "s");
                             for (int j = 0; j < dsData_s.Tables[0].Rows.Count; j++)
                             {
                                 String strSQL1 = "";
@@ -2648,7 +2648,7 @@ namespace chk_update_rep
 " where a.datedsc between '" + strDate1 + "' and '" + strDate2 + "' and b.an is not null  and left(a.hn,1)<>'x' " + strConPtClass;
             new datacenter().CreateTextFile("1aer.txt", strSQL, "", false);
             DataSet dsData = new DataSet();
-            dsData = new bsql().BdsBridezoServer(strSQL.ToLower(), "s");
+            dsData = new bsql().BdsHimproServer(strSQL.ToLower(), "s");
             int i;
             i = dsData.Tables[0].Rows.Count;
             intAmo_query = i;
@@ -2830,7 +2830,7 @@ namespace chk_update_rep
                 // MySQL cuts the result at its default of 1024 bytes, and the last ANs would be
                 // lost or split. The class filter here has no table alias because ipd.ipd is
                 // queried alone.
-                DataSet ds_an = new bsql().BdsBridezoServer(@"SET SESSION group_concat_max_len = 4294967295 ;select GROUP_CONCAT(an ORDER BY an SEPARATOR ',') spid from ipd.ipd " +
+                DataSet ds_an = new bsql().BdsHimproServer(@"SET SESSION group_concat_max_len = 4294967295 ;select GROUP_CONCAT(an ORDER BY an SEPARATOR ',') spid from ipd.ipd " +
                      " where datedsc between '" + strDate1 + "' and '" + strDate2 + "' and left(hn,1)<>'x' " + strConPtClass, "s");
 
                 // Each AN is escaped and quoted, so "A1,A2" becomes "'A1','A2'". With no
@@ -2897,7 +2897,7 @@ namespace chk_update_rep
 
                 new datacenter().CreateTextFile("1dru_o.txt", strSQL, "", true);
             DataSet dsData = new DataSet();
-            dsData = new bsql().BdsBridezoServer(strSQL.ToLower(), "s");
+            dsData = new bsql().BdsHimproServer(strSQL.ToLower(), "s");
             int i;
             i = dsData.Tables[0].Rows.Count;
             intAmo_query = i;

@@ -351,9 +351,9 @@ namespace chk_update_rep
         {
             foreach (System.Windows.Forms.Control ctrl in this.Controls)
             {
-                if (ctrl is CheckBox)
+                if (ctrl is System.Windows.Forms.CheckBox)
                 {
-                    CheckBox chkCtrl = ctrl as CheckBox;
+                    System.Windows.Forms.CheckBox chkCtrl = ctrl as System.Windows.Forms.CheckBox;
                     if (chkCtrl.Name.ToUpper() != "chkChronicAll".ToUpper() && chkCtrl.Name.ToUpper() != "checkDup".ToUpper() && chkCtrl.Name.ToUpper() != "check_zip".ToUpper()) chkCtrl.Checked = false;
                 }
             }
@@ -363,9 +363,9 @@ namespace chk_update_rep
         {
             foreach (System.Windows.Forms.Control ctrl in this.Controls)
             {
-                if (ctrl is CheckBox)
+                if (ctrl is System.Windows.Forms.CheckBox)
                 {
-                    CheckBox chkCtrl = ctrl as CheckBox;
+                    System.Windows.Forms.CheckBox chkCtrl = ctrl as System.Windows.Forms.CheckBox;
                     if (chkCtrl.Name.ToUpper() != "chkChronicAll".ToUpper() && chkCtrl.Name.ToUpper() != "checkDup".ToUpper() && chkCtrl.Name.ToUpper() != "check_zip".ToUpper()) chkCtrl.Checked = true;
                 }
             }

@@ -3,14 +3,9 @@ using System.Windows.Forms;
 using MySql.Data;
 using MySql.Data.MySqlClient;
 using System.Data.SqlClient;
-using engine;
 using System.IO;
 using ICSharpCode.SharpZipLib.Zip;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Dialogs;
-using Stimulsoft.Report.Viewer;
-using Stimulsoft.Report.Export;
-using Stimulsoft.Report.Print;
 using ICSharpCode.SharpZipLib.Zip.Compression.Streams;
 
 namespace chk_update_rep

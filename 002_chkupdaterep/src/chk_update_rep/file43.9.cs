@@ -32,7 +32,7 @@ namespace chk_update_rep
             //disability
             int intAmo = 0;
             bsql sh = new bsql();
-            DataSet dst = sh.BdsBridezoServer(sql, "disability");
+            DataSet dst = sh.BdsHimproServer(sql, "disability");
             intAmo_disability = dst.Tables["disability"].Rows.Count;
             if (dst.Tables["disability"].Rows.Count != 0)
             {
@@ -63,7 +63,7 @@ namespace chk_update_rep
                             // this one row.
                             DataTable dst2 = ds_disability.Tables[0].Clone();
                             dst2.ImportRow(dr_ins);
-                            dt.savetoBridezo(dst2, "hdc.disability", "3", "1", 1);
+                            dt.savetoHimpro(dst2, "hdc.disability", "3", "1", 1);
                         }
                     }
                     catch { }
@@ -133,7 +133,7 @@ namespace chk_update_rep
             //drugallergy
             int intAmo = 0;
             bsql sh = new bsql();
-            DataSet dst = sh.BdsBridezoServer(sql, "drugallergy");
+            DataSet dst = sh.BdsHimproServer(sql, "drugallergy");
             intAmo_drugallergy = dst.Tables["drugallergy"].Rows.Count;
             if (dst.Tables["drugallergy"].Rows.Count != 0)
             {
@@ -161,7 +161,7 @@ namespace chk_update_rep
                         {
                             DataTable dst2 = ds_drugallergy.Tables[0].Clone();
                             dst2.ImportRow(dr_ins);
-                            dt.savetoBridezo(dst2, "hdc.drugallergy", "3", "1", 1);
+                            dt.savetoHimpro(dst2, "hdc.drugallergy", "3", "1", 1);
                         }
                     }
                     catch { }
@@ -230,7 +230,7 @@ namespace chk_update_rep
             //admission
             int intAmo = 0;
             bsql sh = new bsql();
-            DataSet dst = sh.BdsBridezoServer(sql, "admission");
+            DataSet dst = sh.BdsHimproServer(sql, "admission");
             intAmo_admission = dst.Tables["admission"].Rows.Count;
             if (dst.Tables["admission"].Rows.Count != 0)
             {
@@ -323,7 +323,7 @@ namespace chk_update_rep
                         {
                             DataTable dst2 = ds_admission.Tables[0].Clone();
                             dst2.ImportRow(dr_ins);
-                            dt.savetoBridezo(dst2, "hdc.admission", "3", "1", 1);
+                            dt.savetoHimpro(dst2, "hdc.admission", "3", "1", 1);
                         }
                     }
                     catch { }
@@ -392,7 +392,7 @@ namespace chk_update_rep
             //charge_ipd
             int intAmo = 0;
             bsql sh = new bsql();
-            DataSet dst = sh.BdsBridezoServer(sql, "charge_ipd");
+            DataSet dst = sh.BdsHimproServer(sql, "charge_ipd");
             intAmo_charge_ipd = dst.Tables["charge_ipd"].Rows.Count;
             if (dst.Tables["charge_ipd"].Rows.Count != 0)
             {
@@ -434,7 +434,7 @@ namespace chk_update_rep
                                     {
                                         DataTable dst2 = ds_charge_ipd.Tables[0].Clone();
                                         dst2.ImportRow(dr_ins);
-                                        dt.savetoBridezo(dst2, "hdc.charge_ipd", "3", "1", 1);
+                                        dt.savetoHimpro(dst2, "hdc.charge_ipd", "3", "1", 1);
                                     }
                                 }
                                 catch { }
@@ -495,7 +495,7 @@ namespace chk_update_rep
             //diagnosis_ipd
             int intAmo = 0;
             bsql sh = new bsql();
-            DataSet dst = sh.BdsBridezoServer(sql, "diagnosis_ipd");
+            DataSet dst = sh.BdsHimproServer(sql, "diagnosis_ipd");
             intAmo_diagnosis_ipd = dst.Tables["diagnosis_ipd"].Rows.Count;
             if (dst.Tables["diagnosis_ipd"].Rows.Count != 0)
             {
@@ -519,7 +519,7 @@ namespace chk_update_rep
                         {
                             DataTable dst2 = ds_diagnosis_ipd.Tables[0].Clone();
                             dst2.ImportRow(dr_ins);
-                            dt.savetoBridezo(dst2, "hdc.diagnosis_ipd", "3", "1", 1);
+                            dt.savetoHimpro(dst2, "hdc.diagnosis_ipd", "3", "1", 1);
                         }
                     }
                     catch { }

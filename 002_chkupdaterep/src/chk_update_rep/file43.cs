@@ -336,6 +336,16 @@ namespace chk_update_rep
         {
 
         }
+
+        private void mskDate2_MaskInputRejected(object sender, System.Windows.Forms.MaskInputRejectedEventArgs e)
+        {
+
+        }
+
+        private void p_surveil_Click(object sender, System.EventArgs e)
+        {
+
+        }
         
         private void file21_56_Load(object sender, System.EventArgs e)
         {
