@@ -32,12 +32,13 @@ CREATE TABLE IF NOT EXISTS hosdata.docno (
   PRIMARY KEY (code, year)
 );
 
--- SetScheduleSend
+-- SetScheduleSend. start_date/end_date are text 'yyyy-mm-dd': the screen writes such strings back
+-- into its grid, which a date column (read as MySqlDateTime) refuses
 CREATE TABLE IF NOT EXISTS hosdata.him_querydatac (
   tname varchar(50) NOT NULL,
   ftype varchar(10) NOT NULL,
-  start_date date,
-  end_date date,
+  start_date varchar(10),
+  end_date varchar(10),
   chk int DEFAULT 0,
   PRIMARY KEY (tname, ftype)
 );

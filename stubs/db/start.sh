@@ -24,7 +24,7 @@ if ! command -v mariadbd >/dev/null 2>&1; then
     printf '#!/bin/sh\nexit 101\n' > /usr/sbin/policy-rc.d; chmod +x /usr/sbin/policy-rc.d; made_policy=1
   fi
   DEBIAN_FRONTEND=noninteractive apt-get install -y mariadb-server
-  [ "$made_policy" = 1 ] && rm -f /usr/sbin/policy-rc.d
+  if [ "$made_policy" = 1 ]; then rm -f /usr/sbin/policy-rc.d; fi
 fi
 
 # 2. start the server when nothing answers on the port
@@ -34,7 +34,9 @@ if ! answers; then
     mariadb-install-db --no-defaults --user=root --datadir="$DATADIR" --skip-test-db >"$DATADIR/install.log" 2>&1 \
       || { cat "$DATADIR/install.log"; exit 1; }
   fi
-  # NO_NULL_COLLATION_IDS: MySql.Data 6.9.12 fails reading collations without it
+  # NO_NULL_COLLATION_IDS: MySql.Data 6.9.12 fails reading collations without it.
+  # sql-mode without STRICT: lenient like the older MySQL servers the program was written for
+  # (its connections allow zero dates; Dbpop writes '0000-00-00').
   setsid mariadbd --no-defaults --user=root --datadir="$DATADIR" --socket="$SOCK" \
     --pid-file="$DATADIR/himdb.pid" --log-error="$DATADIR/himdb.err" \
     --bind-address=127.0.0.1 --port=$PORT --skip-name-resolve \
