@@ -57,7 +57,7 @@ namespace chk_update_rep
                 {
                     // File.Copy without overwrite throws if the target exists, so the old file
                     // goes first.
-                    if (File.Exists(path_rep)) File.Delete(path_rep);
+                    if (File.Exists(path_rep) && File.Exists(path_1)) File.Delete(path_rep);
                 }
                 catch { }
                 try

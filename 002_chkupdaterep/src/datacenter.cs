@@ -111,7 +111,7 @@ class datacenter
                         line = line.Trim().Replace(" ", "");
                         if (line != "" && (line.Substring(0, 1) != "#"))
                         {
-                            string[] sConfig = line.Split('=');
+                            string[] sConfig = line.Split(new char[] { '=' }, 2);
 
                             try
                             {

@@ -19,15 +19,22 @@ namespace chk_update_rep {
         InitializeComponent();
     }
     #region    var
-    string strCon149 = "Server=203.0.113.10;User Id=root; Password=" +
-      "<password>; Database=bridezo; " +
-      "Pooling=false;Port=3306;" +
+    string strCon149 = con149();
+
+    MySqlConnection mycon149 = new MySqlConnection();
+
+    //ค่า Server ของฐาน bridezo อ่านจาก himconf.cfg (SERVER21, USER21, PASS21, PORT21)
+    static string con149() {
+    datacenter dc149 = new datacenter();
+    dc149.start();
+    return "Server=" + dc149.strServer + ";User Id=" + dc149.strUser + "; Password=" +
+      dc149.strPass + "; Database=bridezo; " +
+      "Pooling=false;Port=" + dc149.strPort + ";" +
       "charset=utf8;use procedure bodies=False;Connect Timeout=120000;" +
       "allow zero datetime = true;" +
       "pooling=false;functions return string=yes;" +
       "Allow User Variables=True;Allow Batch=True; ";
-
-    MySqlConnection mycon149 = new MySqlConnection();
+    }
 
     public delegate void DelegateSub(int x);
     DelegateSub dlg_query;
