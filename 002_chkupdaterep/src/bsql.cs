@@ -715,7 +715,7 @@ public class bsql
             return 0;
         }
     }
-    public DataSet BdsHimproServer(string iSQL, string iRsName)
+    public DataSet BdsHimproServer(string iSQL, string iRsName, params MySqlParameter[] iParams)
     {
         if (iRsName == "")
             iRsName = "s";
@@ -758,6 +758,7 @@ public class bsql
                     cmd.ExecuteNonQuery();
                 }
                 cmd.CommandText = iSQL;
+                cmd.Parameters.AddRange(iParams);
                 MySqlDataAdapter myDA = new MySqlDataAdapter(cmd);
 
                 myDA.Fill(ds, iRsName);

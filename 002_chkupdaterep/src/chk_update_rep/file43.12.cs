@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Threading;
+using MySql.Data.MySqlClient;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 
@@ -185,6 +186,202 @@ namespace chk_update_rep
             catch { }
             t_village.Abort();
             // end village
+        }
+        private void start_home()
+        {
+            dlg_home = new DelegateSub(show_home);
+            try
+            {
+                t_home = new Thread(new ThreadStart(run_home));
+            }
+            catch { }
+            try
+            {
+                t_home.Start();
+            }
+            catch { }
+        }
+        private void show_home(int i)
+        {
+            if (i != intAmo_home)
+            {
+                txt_home.Text = i.ToString("#,##0") + " / " + intAmo_home.ToString("#,##0");
+            }
+            else
+            {
+                txt_home.Text = "= " + i.ToString("#,##0");
+            }
+            p_home.Maximum = intAmo_home;
+            if (i <= intAmo_home) p_home.Value = i;
+        }
+        private void run_home()
+        {
+            // villcode holds changwat, amphur, tambon and moo, two digits each.
+            string strSQL = "select a.*,left(a.villcode,2) a_changwat,mid(a.villcode,3,2) a_amphur,mid(a.villcode,5,2) a_tambon,mid(a.villcode,7,2) a_village,concat(year(a.outdate),date_format(a.outdate,'%m%d')) a_outdate,concat(year(a.d_update),date_format(a.d_update,'%m%d%H%i%S')) a_d_update from pcu.house a where date(a.d_update) between @date1 and @date2 ";
+            new datacenter().CreateTextFile("1home.txt", strSQL, "", true);
+            int i = 0;
+            DataSet theDs = new bsql().BdsHimproServer(strSQL, "home", new MySqlParameter("@date1", strDate1), new MySqlParameter("@date2", strDate2));
+            intAmo_home = theDs.Tables["home"].Rows.Count;
+            if (theDs.Tables["home"].Rows.Count != 0)
+            {
+
+                for (int j = 0; j < intAmo_home; j++)
+                {
+                    try
+                    {
+                        DataRow newrow = ds_home.Tables["home"].NewRow();
+                        newrow["hospcode"] = strPcuCode;
+                        newrow["hid"] = theDs.Tables[0].Rows[j]["h_code"].ToString();
+                        newrow["house_id"] = theDs.Tables[0].Rows[j]["house_id"].ToString();
+                        newrow["housetype"] = theDs.Tables[0].Rows[j]["housetype"].ToString();
+                        newrow["roomno"] = theDs.Tables[0].Rows[j]["roomno"].ToString();
+                        newrow["condo"] = theDs.Tables[0].Rows[j]["condo"].ToString();
+                        newrow["house"] = theDs.Tables[0].Rows[j]["house"].ToString();
+                        newrow["soisub"] = theDs.Tables[0].Rows[j]["soisub"].ToString();
+                        newrow["soimain"] = theDs.Tables[0].Rows[j]["soimain"].ToString();
+                        newrow["road"] = theDs.Tables[0].Rows[j]["road"].ToString();
+                        newrow["villaname"] = theDs.Tables[0].Rows[j]["villaname"].ToString();
+                        newrow["village"] = theDs.Tables[0].Rows[j]["a_village"].ToString();
+                        newrow["tambon"] = theDs.Tables[0].Rows[j]["a_tambon"].ToString();
+                        newrow["amphur"] = theDs.Tables[0].Rows[j]["a_amphur"].ToString();
+                        newrow["changwat"] = theDs.Tables[0].Rows[j]["a_changwat"].ToString();
+                        newrow["telephone"] = theDs.Tables[0].Rows[j]["telephone"].ToString();
+                        newrow["latitude"] = theDs.Tables[0].Rows[j]["latitude"].ToString();
+                        newrow["longitude"] = theDs.Tables[0].Rows[j]["longitude"].ToString();
+                        newrow["nfamily"] = theDs.Tables[0].Rows[j]["nfamily"].ToString();
+                        newrow["locatype"] = theDs.Tables[0].Rows[j]["locatype"].ToString();
+                        newrow["vhvid"] = theDs.Tables[0].Rows[j]["vhvid"].ToString();
+                        newrow["headid"] = theDs.Tables[0].Rows[j]["headid"].ToString();
+                        newrow["toilet"] = theDs.Tables[0].Rows[j]["toilet"].ToString();
+                        newrow["water"] = theDs.Tables[0].Rows[j]["water"].ToString();
+                        newrow["watertype"] = theDs.Tables[0].Rows[j]["watertype"].ToString();
+                        newrow["garbage"] = theDs.Tables[0].Rows[j]["garbage"].ToString();
+                        newrow["housing"] = theDs.Tables[0].Rows[j]["housing"].ToString();
+                        newrow["durability"] = theDs.Tables[0].Rows[j]["durability"].ToString();
+                        newrow["cleanliness"] = theDs.Tables[0].Rows[j]["cleanliness"].ToString();
+                        newrow["ventilation"] = theDs.Tables[0].Rows[j]["ventilation"].ToString();
+                        newrow["light"] = theDs.Tables[0].Rows[j]["light"].ToString();
+                        newrow["watertm"] = theDs.Tables[0].Rows[j]["watertm"].ToString();
+                        newrow["mfood"] = theDs.Tables[0].Rows[j]["mfood"].ToString();
+                        newrow["bcontrol"] = theDs.Tables[0].Rows[j]["bcontrol"].ToString();
+                        newrow["acontrol"] = theDs.Tables[0].Rows[j]["acontrol"].ToString();
+                        newrow["chemical"] = theDs.Tables[0].Rows[j]["chemical"].ToString();
+                        newrow["outdate"] = theDs.Tables[0].Rows[j]["a_outdate"].ToString();
+                        newrow["d_update"] = theDs.Tables[0].Rows[j]["a_d_update"].ToString();
+                        try
+                        {
+                            ds_home.Tables[0].Rows.Add(newrow);
+                        }
+                        catch { }
+                        if (chk_send2hdc.Checked)
+                        {
+                            DataTable ndt = ds_home.Tables[0].Clone();
+                            ndt.ImportRow(newrow);
+                            new datacenter().savetoHimpro(ndt, "hdc.home", "3", "1", 1);
+                        }
+                    }
+                    catch { }
+                    i++;
+                    try { this.Invoke(dlg_home, new object[] { i }); }
+                    catch { }
+                    System.Threading.Thread.Sleep(1);
+
+                }
+            }
+            try { this.Invoke(dlg_home, new object[] { intAmo_home }); }
+            catch { }
+            t_home.Abort();
+        }
+        private void start_address()
+        {
+            dlg_address = new DelegateSub(show_address);
+            try
+            {
+                t_address = new Thread(new ThreadStart(run_address));
+            }
+            catch { }
+            try
+            {
+                t_address.Start();
+            }
+            catch { }
+        }
+        private void show_address(int i)
+        {
+            if (i != intAmo_address)
+            {
+                txt_address.Text = i.ToString("#,##0") + " / " + intAmo_address.ToString("#,##0");
+            }
+            else
+            {
+                txt_address.Text = "= " + i.ToString("#,##0");
+            }
+            p_address.Maximum = intAmo_address;
+            if (i <= intAmo_address) p_address.Value = i;
+        }
+        private void run_address()
+        {
+            // The address of each person with an opd or pcu visit in the range: house number and
+            // area codes from pt.pt, the moo and the house details from the person's pcu.house.
+            string strSQL = "select a.hn,a.cardid,a.ptaddress,a.pttambon,a.ptamphur,a.ptprovince,mid(p.villcode,7,2) a_village,b.house_id,b.housetype,b.roomno,b.condo,b.soisub,b.soimain,b.road,b.villaname,b.telephone,concat(year(a.date_update),date_format(a.date_update,'%m%d%H%i%S')) a_d_update " +
+                " from pt.pt a left join pcu.person p on a.hn=p.p_code left join pcu.house b on p.villcode=b.villcode and p.h_code=b.h_code " +
+                " where a.hn in(select hn from opd.opd where regdate between @date1 and @date2 union select hn from pcu.pcu where regdate between @date1 and @date2) and left(a.hn,1)<>'x' ";
+            new datacenter().CreateTextFile("1address.txt", strSQL, "", true);
+            int i = 0;
+            DataSet theDs = new bsql().BdsHimproServer(strSQL, "address", new MySqlParameter("@date1", strDate1), new MySqlParameter("@date2", strDate2));
+            intAmo_address = theDs.Tables["address"].Rows.Count;
+            if (theDs.Tables["address"].Rows.Count != 0)
+            {
+
+                for (int j = 0; j < intAmo_address; j++)
+                {
+                    try
+                    {
+                        DataRow newrow = ds_address.Tables["address"].NewRow();
+                        newrow["hospcode"] = strPcuCode;
+                        newrow["pid"] = theDs.Tables[0].Rows[j]["hn"].ToString();
+                        newrow["cid"] = theDs.Tables[0].Rows[j]["cardid"].ToString().Replace("-", "").Replace("_", "");
+                        // 1: the address of the house registration.
+                        newrow["ADDRESSTYPE"] = "1";
+                        newrow["HOUSE_ID"] = theDs.Tables[0].Rows[j]["house_id"].ToString();
+                        newrow["HOUSETYPE"] = theDs.Tables[0].Rows[j]["housetype"].ToString();
+                        newrow["ROOMNO"] = theDs.Tables[0].Rows[j]["roomno"].ToString();
+                        newrow["CONDO"] = theDs.Tables[0].Rows[j]["condo"].ToString();
+                        newrow["HOUSENO"] = theDs.Tables[0].Rows[j]["ptaddress"].ToString();
+                        newrow["SOISUB"] = theDs.Tables[0].Rows[j]["soisub"].ToString();
+                        newrow["SOIMAIN"] = theDs.Tables[0].Rows[j]["soimain"].ToString();
+                        newrow["ROAD"] = theDs.Tables[0].Rows[j]["road"].ToString();
+                        newrow["VILLANAME"] = theDs.Tables[0].Rows[j]["villaname"].ToString();
+                        newrow["VILLAGE"] = theDs.Tables[0].Rows[j]["a_village"].ToString();
+                        newrow["TAMBON"] = theDs.Tables[0].Rows[j]["pttambon"].ToString();
+                        newrow["AMPUR"] = theDs.Tables[0].Rows[j]["ptamphur"].ToString();
+                        newrow["CHANGWAT"] = theDs.Tables[0].Rows[j]["ptprovince"].ToString();
+                        newrow["TELEPHONE"] = theDs.Tables[0].Rows[j]["telephone"].ToString();
+                        newrow["d_update"] = theDs.Tables[0].Rows[j]["a_d_update"].ToString();
+                        if (newrow["d_update"].ToString() == "") newrow["d_update"] = new butil1().ToMysqlDatetime(DateTime.Now).Replace("-", "").Replace(":", "").Replace(" ", "");
+                        try
+                        {
+                            ds_address.Tables[0].Rows.Add(newrow);
+                        }
+                        catch { }
+                        if (chk_send2hdc.Checked)
+                        {
+                            DataTable ndt = ds_address.Tables[0].Clone();
+                            ndt.ImportRow(newrow);
+                            new datacenter().savetoHimpro(ndt, "hdc.address", "3", "1", 1);
+                        }
+                    }
+                    catch { }
+                    i++;
+                    try { this.Invoke(dlg_address, new object[] { i }); }
+                    catch { }
+                    System.Threading.Thread.Sleep(1);
+
+                }
+            }
+            try { this.Invoke(dlg_address, new object[] { intAmo_address }); }
+            catch { }
+            t_address.Abort();
         }
         private void start_charge_opd()
         {

@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using System.Data;
+using MySql.Data.MySqlClient;
 
 namespace chk_update_rep
 {
@@ -807,6 +808,229 @@ namespace chk_update_rep
                 }
             }
             t_postnatal.Abort();
+        }
+
+        private void start_newborn()
+        {
+            dlg_newborn = new DelegateSub(show_newborn);
+            try
+            {
+                t_newborn = new Thread(new ThreadStart(run_newborn));
+            }
+            catch
+            {
+            }
+            try
+            {
+                t_newborn.Start();
+            }
+            catch
+            {
+            }
+        }
+        private void show_newborn(int i)
+        {
+            if (i != intAmo_newborn)
+            {
+                txt_newborn.Text = i.ToString("#,##0") + " / " + intAmo_newborn.ToString("#,##0");
+            }
+            else
+            {
+                txt_newborn.Text = "= " + i.ToString("#,##0");
+            }
+            p_newborn.Maximum = intAmo_newborn;
+            p_newborn.Value = i;
+        }
+        private void run_newborn()
+        {
+            // One row per birth whose date lies in the range: the child is childhn, the mother hn,
+            // and gravida comes from the mother's anc rows of the same lmp (UNION folds her
+            // several visits into one row).
+            string mySql = "select a.hn,a.childhn,a.bplace,a.bhosp,a.btype,a.bdoctor,a.bweigth,a.vitk,b.gravida,concat(year(a.daterec),date_format(a.daterec,'%m%d%H%i%S')) a_daterec," +
+                new butil1().ToDataDate("a.bdate") + " from opd.pp a left join opd.anc b on a.hn=b.hn and a.lmp=b.lmp where a.bdate between @date1 and @date2 union ";
+            mySql = mySql + "select a.hn,a.childhn,a.bplace,a.bhosp,a.btype,a.bdoctor,a.bweigth,a.vitk,b.gravida,concat(year(a.daterec),date_format(a.daterec,'%m%d%H%i%S')) a_daterec," +
+                new butil1().ToDataDate("a.bdate") + " from pcu.pp a left join pcu.anc b on a.pcucode=b.pcucode and a.hn=b.hn and a.lmp=b.lmp where a.bdate between @date1 and @date2 ";
+            new datacenter().CreateTextFile("1newborn.txt", mySql, "", true);
+
+            DataSet mySql_DataSet = new DataSet();
+            mySql_DataSet = new bsql().BdsHimproServer(mySql, "newborn", new MySqlParameter("@date1", strDate1), new MySqlParameter("@date2", strDate2));
+            this.intAmo_newborn = mySql_DataSet.Tables["newborn"].Rows.Count;
+            if (mySql_DataSet.Tables["newborn"].Rows.Count != 0)
+            {
+                for (int i = 0; i < mySql_DataSet.Tables["newborn"].Rows.Count; i++)
+                {
+                    try
+                    {
+                        DataRow thisRow = ds_newborn.Tables["newborn"].NewRow();
+                        thisRow["hospcode"] = this.strPcuCode;
+                        thisRow["pid"] = mySql_DataSet.Tables["newborn"].Rows[i]["childhn"].ToString();
+                        thisRow["mpid"] = mySql_DataSet.Tables["newborn"].Rows[i]["hn"].ToString();
+                        thisRow["gravida"] = mySql_DataSet.Tables["newborn"].Rows[i]["gravida"].ToString();
+                        thisRow["bdate"] = mySql_DataSet.Tables["newborn"].Rows[i]["a_bdate"].ToString().Replace("0000-00-00", "").Replace("-", "");
+                        thisRow["bplace"] = mySql_DataSet.Tables["newborn"].Rows[i]["bplace"].ToString();
+                        thisRow["bhosp"] = mySql_DataSet.Tables["newborn"].Rows[i]["bhosp"].ToString();
+                        thisRow["btype"] = mySql_DataSet.Tables["newborn"].Rows[i]["btype"].ToString();
+                        thisRow["bdoctor"] = mySql_DataSet.Tables["newborn"].Rows[i]["bdoctor"].ToString();
+                        thisRow["bweight"] = mySql_DataSet.Tables["newborn"].Rows[i]["bweigth"].ToString();
+                        thisRow["vitk"] = mySql_DataSet.Tables["newborn"].Rows[i]["vitk"].ToString();
+                        thisRow["d_update"] = mySql_DataSet.Tables["newborn"].Rows[i]["a_daterec"].ToString();
+                        try
+                        {
+                            ds_newborn.Tables[0].Rows.Add(thisRow);
+                        }
+                        catch
+                        {
+                        }
+                        if (this.chk_send2hdc.Checked == true)
+                        {
+                            DataTable Table_inserted = ds_newborn.Tables[0].Clone();
+                            Table_inserted.ImportRow(thisRow);
+                            new datacenter().savetoHimpro(Table_inserted, "hdc.newborn", "3", "1", 1);
+                        }
+                        try
+                        {
+                            this.Invoke(dlg_newborn, new object[] { i + 1 });
+                        }
+                        catch
+                        {
+                        }
+                        System.Threading.Thread.Sleep(5);
+                    }
+                    catch
+                    {
+                    }
+                }
+                try
+                {
+                    this.Invoke(dlg_newborn, new object[] { intAmo_newborn });
+                }
+                catch
+                {
+                }
+            }
+            else
+            {
+                try
+                {
+                    this.Invoke(dlg_newborn, new object[] { 0 });
+                }
+                catch
+                {
+                }
+            }
+            t_newborn.Abort();
+        }
+
+        private void start_labor()
+        {
+            dlg_labor = new DelegateSub(show_labor);
+            try
+            {
+                t_labor = new Thread(new ThreadStart(run_labor));
+            }
+            catch
+            {
+            }
+            try
+            {
+                t_labor.Start();
+            }
+            catch
+            {
+            }
+        }
+        private void show_labor(int i)
+        {
+            if (i != intAmo_labor)
+            {
+                txt_labor.Text = i.ToString("#,##0") + " / " + intAmo_labor.ToString("#,##0");
+            }
+            else
+            {
+                txt_labor.Text = "= " + i.ToString("#,##0");
+            }
+            p_labor.Maximum = intAmo_labor;
+            p_labor.Value = i;
+        }
+        private void run_labor()
+        {
+            // One row per birth whose date lies in the range, for the mother hn, with gravida, lmp
+            // and edc from her anc rows of the same lmp, joined as run_postnatal joins them.
+            string mySql = "select a.hn,a.bplace,a.bhosp,a.btype,a.bdoctor,a.lborn,a.sborn,b.gravida,concat(year(b.lmp),date_format(b.lmp,'%m%d')) lmp,concat(year(b.edc),date_format(b.edc,'%m%d')) edc,c.cardid cid,concat(year(a.daterec),date_format(a.daterec,'%m%d%H%i%S')) a_daterec," +
+                new butil1().ToDataDate("a.bdate") + " from opd.pp a left join opd.anc b on a.hn=b.hn and a.lmp=b.lmp left join pt.pt c on a.hn=c.hn where a.bdate between @date1 and @date2 union ";
+            mySql = mySql + "select a.hn,a.bplace,a.bhosp,a.btype,a.bdoctor,a.lborn,a.sborn,b.gravida,concat(year(b.lmp),date_format(b.lmp,'%m%d')) lmp,concat(year(b.edc),date_format(b.edc,'%m%d')) edc,c.cardid cid,concat(year(a.daterec),date_format(a.daterec,'%m%d%H%i%S')) a_daterec," +
+                new butil1().ToDataDate("a.bdate") + " from pcu.pp a left join pcu.anc b on a.pcucode=b.pcucode and a.hn=b.hn and a.lmp=b.lmp left join pt.pt c on a.hn=c.hn where a.bdate between @date1 and @date2 ";
+            new datacenter().CreateTextFile("1labor.txt", mySql, "", true);
+
+            DataSet mySql_DataSet = new DataSet();
+            mySql_DataSet = new bsql().BdsHimproServer(mySql, "labor", new MySqlParameter("@date1", strDate1), new MySqlParameter("@date2", strDate2));
+            this.intAmo_labor = mySql_DataSet.Tables["labor"].Rows.Count;
+            if (mySql_DataSet.Tables["labor"].Rows.Count != 0)
+            {
+                for (int i = 0; i < mySql_DataSet.Tables["labor"].Rows.Count; i++)
+                {
+                    try
+                    {
+                        DataRow thisRow = ds_labor.Tables["labor"].NewRow();
+                        thisRow["hospcode"] = this.strPcuCode;
+                        thisRow["pid"] = mySql_DataSet.Tables["labor"].Rows[i]["hn"].ToString();
+                        thisRow["cid"] = mySql_DataSet.Tables["labor"].Rows[i]["cid"].ToString().Replace("-", "").Replace("_", "");
+                        thisRow["gravida"] = mySql_DataSet.Tables["labor"].Rows[i]["gravida"].ToString();
+                        thisRow["lmp"] = mySql_DataSet.Tables["labor"].Rows[i]["lmp"].ToString();
+                        thisRow["edc"] = mySql_DataSet.Tables["labor"].Rows[i]["edc"].ToString();
+                        thisRow["bdate"] = mySql_DataSet.Tables["labor"].Rows[i]["a_bdate"].ToString().Replace("0000-00-00", "").Replace("-", "");
+                        thisRow["bplace"] = mySql_DataSet.Tables["labor"].Rows[i]["bplace"].ToString();
+                        thisRow["bhosp"] = mySql_DataSet.Tables["labor"].Rows[i]["bhosp"].ToString();
+                        thisRow["btype"] = mySql_DataSet.Tables["labor"].Rows[i]["btype"].ToString();
+                        thisRow["bdoctor"] = mySql_DataSet.Tables["labor"].Rows[i]["bdoctor"].ToString();
+                        thisRow["lborn"] = mySql_DataSet.Tables["labor"].Rows[i]["lborn"].ToString();
+                        thisRow["sborn"] = mySql_DataSet.Tables["labor"].Rows[i]["sborn"].ToString();
+                        thisRow["d_update"] = mySql_DataSet.Tables["labor"].Rows[i]["a_daterec"].ToString();
+                        try
+                        {
+                            ds_labor.Tables[0].Rows.Add(thisRow);
+                        }
+                        catch
+                        {
+                        }
+                        if (this.chk_send2hdc.Checked == true)
+                        {
+                            DataTable Table_inserted = ds_labor.Tables[0].Clone();
+                            Table_inserted.ImportRow(thisRow);
+                            new datacenter().savetoHimpro(Table_inserted, "hdc.labor", "3", "1", 1);
+                        }
+                        try
+                        {
+                            this.Invoke(dlg_labor, new object[] { i + 1 });
+                        }
+                        catch
+                        {
+                        }
+                        System.Threading.Thread.Sleep(5);
+                    }
+                    catch
+                    {
+                    }
+                }
+                try
+                {
+                    this.Invoke(dlg_labor, new object[] { intAmo_labor });
+                }
+                catch
+                {
+                }
+            }
+            else
+            {
+                try
+                {
+                    this.Invoke(dlg_labor, new object[] { 0 });
+                }
+                catch
+                {
+                }
+            }
+            t_labor.Abort();
         }
         
         private void start_ncdscreen()

@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using MySql.Data.MySqlClient;
 namespace chk_update_rep
 {
     public partial class file43 : Form
@@ -668,6 +669,94 @@ namespace chk_update_rep
             }
             p_women.Maximum = intAmo_women;
             p_women.Value = i;
+        }
+        private void run_women()
+        {
+            // Rows come newest first for each hn, and only the first row of each hn is kept, so
+            // each woman's method is that of her last family-planning visit in the range.
+            string strSql = "select a.hn,a.code fptype,cast(a.regdate as char) a_regdate,c.cardid from pcu.fp a left join pt.pt c on a.hn=c.hn where a.regdate between @date1 and @date2 union select a.hn,a.code fptype,cast(a.regdate as char) a_regdate,c.cardid from opd.fp a left join pt.pt c on a.hn=c.hn where a.regdate between @date1 and @date2 order by hn,a_regdate desc ";
+            new datacenter().CreateTextFile("1women.txt", strSql, "", false);
+            DataSet dt1 = new DataSet();
+            int countup = 0;
+            dt1 = new bsql().BdsHimproServer(strSql, "women", new MySqlParameter("@date1", strDate1), new MySqlParameter("@date2", strDate2));
+            intAmo_women = dt1.Tables["women"].Rows.Count;
+            if (dt1.Tables["women"].Rows.Count != 0)
+            {
+                for (int i = 0; i < dt1.Tables["women"].Rows.Count; i++)
+                {
+                    try
+                    {
+                        if (i == 0 || dt1.Tables["women"].Rows[i]["hn"].ToString() != dt1.Tables["women"].Rows[i - 1]["hn"].ToString())
+                        {
+                            DataRow newrow = ds_women.Tables["women"].NewRow();
+                            newrow["hospcode"] = strPcuCode;
+                            newrow["pid"] = dt1.Tables["women"].Rows[i]["hn"].ToString();
+                            newrow["cid"] = dt1.Tables["women"].Rows[i]["cardid"].ToString().Replace("-", "").Replace("_", "");
+                            newrow["fptype"] = new butil1().strtoint(dt1.Tables["women"].Rows[i]["fptype"].ToString());
+                            if (new butil1().strtoint(dt1.Tables["women"].Rows[i]["fptype"].ToString()) == 0)
+                            {
+                                newrow["fptype"] = 1;
+                            }
+                            if (new butil1().strtoint(dt1.Tables["women"].Rows[i]["fptype"].ToString()) == 6)
+                            {
+                                newrow["fptype"] = 7;
+                            }
+                            newrow["fptype"] = newrow["fptype"].ToString().Substring(0, 1);
+                            newrow["d_update"] = dt1.Tables["women"].Rows[i]["a_regdate"].ToString().Replace("-", "") + "120000";
+
+                            try
+                            {
+                                ds_women.Tables[0].Rows.Add(newrow);
+                            }
+                            catch
+                            {
+                            }
+
+                            if (chk_send2hdc.Checked)
+                            {
+                                DataTable dt = ds_women.Tables[0].Clone();
+
+                                dt.ImportRow(newrow);
+
+                                new datacenter().savetoHimpro(dt, "hdc.women", "3", "1", 1);
+                            }
+                        }
+
+                        countup++;
+                        try
+                        {
+                            this.Invoke(dlg_women, new object[] { countup });
+                        }
+                        catch
+                        {
+                        }
+                        Thread.Sleep(5);
+                    }
+                    catch
+                    {
+                        countup++;
+                    }
+                }
+                try
+                {
+                    this.Invoke(dlg_women, new object[] { intAmo_women });
+                }
+                catch
+                {
+                }
+            }
+            else
+            {
+                countup = 0;
+                try
+                {
+                    this.Invoke(dlg_women, new object[] { countup });
+                }
+                catch
+                {
+                }
+            }
+            t_women.Abort();
         }
     }
 

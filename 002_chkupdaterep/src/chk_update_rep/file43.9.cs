@@ -18,6 +18,38 @@ namespace chk_update_rep
             return s.Replace("\\", "\\\\").Replace("'", "''");
         }
 
+        private void start_disability()
+        {
+            dlg_disability = new DelegateSub(show_disability);
+            try
+            {
+                t_disability = new System.Threading.Thread(run_disability);
+            }
+            catch
+            {
+            }
+            try
+            {
+                t_disability.Start();
+            }
+            catch
+            {
+            }
+
+        }
+        private void show_disability(int i)
+        {
+            if (i != intAmo_disability)
+            {
+                txt_disability.Text = i.ToString("#,##0") + " / " + intAmo_disability.ToString("#,##0");
+            }
+            else
+            {
+                txt_disability.Text = "= " + i.ToString("#,##0");
+            }
+            p_disability.Maximum = intAmo_disability;
+            if (i <= intAmo_disability) p_disability.Value = i;
+        }
         private void run_disability()
         {
             // Each date becomes yyyymmddHHMMSS, for example 2024-03-05 14:07:09 gives
