@@ -167,6 +167,7 @@ namespace chk_update_rep
             this.btn_exit.TabIndex = 297;
             this.btn_exit.Text = "ปิด";
             this.btn_exit.UseVisualStyleBackColor = true;
+            this.btn_exit.Click += new System.EventHandler(this.btn_exit_Click);
             // 
             // f43_rw
             // 
