@@ -14,6 +14,7 @@ CREATE TABLE IF NOT EXISTS hosdata.user (
   netpass varchar(50),
   expire date,
   lastchgpwd date,
+  regist_no varchar(20),
   PRIMARY KEY (userlogin)
 );
 
@@ -42,6 +43,25 @@ CREATE TABLE IF NOT EXISTS hosdata.him_querydatac (
   PRIMARY KEY (tname, ftype)
 );
 
+-- file16 (ORF, IRF): referrals out and in
+CREATE TABLE IF NOT EXISTS hosdata.sendrefer (
+  regdate date NOT NULL,
+  hn varchar(15) NOT NULL,
+  frequency int NOT NULL,
+  an varchar(15) NOT NULL DEFAULT '',
+  sendtohos varchar(5),
+  daterefer date,
+  PRIMARY KEY (regdate, hn, frequency)
+);
+
+CREATE TABLE IF NOT EXISTS hosdata.referin (
+  regdate date NOT NULL,
+  hn varchar(15) NOT NULL,
+  frequency int NOT NULL,
+  hos varchar(5),
+  PRIMARY KEY (regdate, hn, frequency)
+);
+
 -- ===== hos =====  (default database of the program's connection)
 CREATE DATABASE IF NOT EXISTS hos CHARACTER SET tis620 COLLATE tis620_thai_ci;
 
@@ -49,6 +69,7 @@ CREATE TABLE IF NOT EXISTS hos.roomno (
   roomcode varchar(10) NOT NULL,
   roomname varchar(100),
   roomstatus varchar(10),
+  codeno_drg varchar(4),
   PRIMARY KEY (roomcode)
 );
 
@@ -65,6 +86,68 @@ CREATE TABLE IF NOT EXISTS hos.titles (
   name varchar(50),
   sex varchar(1),
   showlist int,
+  PRIMARY KEY (code)
+);
+
+-- file16: insurance classes (the class grid), clinics, price lists and their groups
+CREATE TABLE IF NOT EXISTS hos.insclasses (
+  code varchar(5) NOT NULL,
+  name varchar(100),
+  welcode varchar(10),
+  drgcode varchar(10),
+  PRIMARY KEY (code)
+);
+
+CREATE TABLE IF NOT EXISTS hos.clinic (
+  code varchar(10) NOT NULL,
+  stdcode varchar(5),
+  PRIMARY KEY (code)
+);
+
+CREATE TABLE IF NOT EXISTS hos.itemlist (
+  itemcode varchar(20) NOT NULL,
+  pricegroup varchar(5),
+  cost_per_unit decimal(12,2),
+  UnitName varchar(50),
+  model varchar(50),
+  itemtype varchar(10),
+  PRIMARY KEY (itemcode)
+);
+
+CREATE TABLE IF NOT EXISTS hos.itemto24code (
+  drugcode varchar(20) NOT NULL,
+  std_24code varchar(24),
+  PRIMARY KEY (drugcode)
+);
+
+CREATE TABLE IF NOT EXISTS hos.dentallist (
+  Code varchar(20) NOT NULL,
+  pricegroup varchar(5),
+  PRIMARY KEY (Code)
+);
+
+CREATE TABLE IF NOT EXISTS hos.lablist (
+  code varchar(20) NOT NULL,
+  pricegroup varchar(5),
+  PRIMARY KEY (code)
+);
+
+CREATE TABLE IF NOT EXISTS hos.xraylist (
+  code varchar(20) NOT NULL,
+  pricegroup varchar(5),
+  PRIMARY KEY (code)
+);
+
+CREATE TABLE IF NOT EXISTS hos.otherlist (
+  code varchar(20) NOT NULL,
+  pricegroup varchar(5),
+  PRIMARY KEY (code)
+);
+
+CREATE TABLE IF NOT EXISTS hos.pricegroup (
+  code varchar(5) NOT NULL,
+  DrgGroup varchar(5),
+  nhso_group varchar(5),
   PRIMARY KEY (code)
 );
 
@@ -200,11 +283,424 @@ CREATE TABLE IF NOT EXISTS pcu.person (
   PRIMARY KEY (p_code)
 );
 
+-- file16: a queue number (pqueue, the 16 files' SEQ) per OPD or PCU visit; filled by its backfill
+CREATE TABLE IF NOT EXISTS pcu.pcu_seq (
+  pqueue int NOT NULL AUTO_INCREMENT,
+  pcucode varchar(5),
+  regdate date NOT NULL,
+  hn varchar(15) NOT NULL,
+  frequency int NOT NULL,
+  PRIMARY KEY (pqueue),
+  UNIQUE KEY (regdate, hn, frequency)
+);
+
+-- file16: PCU visits, their diagnoses, procedures, orders and non-list drug causes
+CREATE TABLE IF NOT EXISTS pcu.pcu (
+  regdate date NOT NULL,
+  hn varchar(15) NOT NULL,
+  frequency int NOT NULL,
+  ptclass varchar(5),
+  noptclass varchar(20),
+  hospmain varchar(5),
+  hospsub varchar(5),
+  class_expire date,
+  clinic varchar(10),
+  timescr varchar(8),
+  doctor varchar(20),
+  weight decimal(8,3),
+  PRIMARY KEY (regdate, hn, frequency)
+);
+
+CREATE TABLE IF NOT EXISTS pcu.pdiag (
+  regdate date NOT NULL,
+  hn varchar(15) NOT NULL,
+  frequency int NOT NULL,
+  diag varchar(10) NOT NULL,
+  dxtype varchar(1),
+  PRIMARY KEY (regdate, hn, frequency, diag)
+);
+
+CREATE TABLE IF NOT EXISTS pcu.poper (
+  regdate date NOT NULL,
+  hn varchar(15) NOT NULL,
+  frequency int NOT NULL,
+  oper varchar(10) NOT NULL,
+  PRIMARY KEY (regdate, hn, frequency, oper)
+);
+
+CREATE TABLE IF NOT EXISTS pcu.item_ned (
+  regdate date NOT NULL,
+  hn varchar(15) NOT NULL,
+  frequency int NOT NULL,
+  code varchar(20) NOT NULL,
+  cause varchar(5),
+  PRIMARY KEY (regdate, hn, frequency, code)
+);
+
+CREATE TABLE IF NOT EXISTS pcu.dent_order_pcu (
+  pcucode varchar(5),
+  regdate date NOT NULL,
+  hn varchar(15) NOT NULL,
+  frequency int NOT NULL,
+  codedent varchar(20) NOT NULL,
+  amount decimal(12,2),
+  price decimal(12,2),
+  support decimal(12,2),
+  nonsupport decimal(12,2),
+  to_grprice decimal(12,2),
+  PRIMARY KEY (regdate, hn, frequency, codedent)
+);
+
+CREATE TABLE IF NOT EXISTS pcu.drug_order_pcu (
+  pcucode varchar(5),
+  regdate date NOT NULL,
+  hn varchar(15) NOT NULL,
+  frequency int NOT NULL,
+  codedrug varchar(20) NOT NULL,
+  namedrug varchar(255),
+  amount decimal(12,2),
+  price decimal(12,2),
+  support decimal(12,2),
+  nonsupport decimal(12,2),
+  to_grprice decimal(12,2),
+  PRIMARY KEY (regdate, hn, frequency, codedrug)
+);
+
+CREATE TABLE IF NOT EXISTS pcu.lab_order_pcu (
+  pcucode varchar(5),
+  regdate date NOT NULL,
+  hn varchar(15) NOT NULL,
+  frequency int NOT NULL,
+  codelab varchar(20) NOT NULL,
+  amount decimal(12,2),
+  price decimal(12,2),
+  support decimal(12,2),
+  nonsupport decimal(12,2),
+  to_grprice decimal(12,2),
+  PRIMARY KEY (regdate, hn, frequency, codelab)
+);
+
+CREATE TABLE IF NOT EXISTS pcu.xray_order_pcu (
+  pcucode varchar(5),
+  regdate date NOT NULL,
+  hn varchar(15) NOT NULL,
+  frequency int NOT NULL,
+  codexray varchar(20) NOT NULL,
+  amount decimal(12,2),
+  price decimal(12,2),
+  support decimal(12,2),
+  nonsupport decimal(12,2),
+  to_grprice decimal(12,2),
+  PRIMARY KEY (regdate, hn, frequency, codexray)
+);
+
+CREATE TABLE IF NOT EXISTS pcu.other_order_pcu (
+  pcucode varchar(5),
+  regdate date NOT NULL,
+  hn varchar(15) NOT NULL,
+  frequency int NOT NULL,
+  codeother varchar(20) NOT NULL,
+  amount decimal(12,2),
+  price decimal(12,2),
+  support decimal(12,2),
+  nonsupport decimal(12,2),
+  to_grprice decimal(12,2),
+  PRIMARY KEY (regdate, hn, frequency, codeother)
+);
+
 -- ===== pt =====
 CREATE DATABASE IF NOT EXISTS pt CHARACTER SET tis620 COLLATE tis620_thai_ci;
 
 -- frm_person (by hn)
 CREATE TABLE IF NOT EXISTS pt.pt (
   hn varchar(15) NOT NULL,
+  cardid varchar(20),
+  pttitle varchar(30),
+  ptfname varchar(100),
+  ptlname varchar(100),
+  ptsex varchar(1),
+  ptdob date,
+  married varchar(1),
+  ptnation varchar(3),
+  ptoccupat varchar(4),
+  ptprovince varchar(2),
+  ptamphur varchar(2),
   PRIMARY KEY (hn)
+);
+
+-- file16 (INS): the patient's class periods
+CREATE TABLE IF NOT EXISTS pt.ptclass (
+  hn varchar(15) NOT NULL,
+  ptclass varchar(5) NOT NULL,
+  startdate date NOT NULL,
+  PRIMARY KEY (hn, ptclass, startdate)
+);
+
+-- ===== opd =====
+CREATE DATABASE IF NOT EXISTS opd CHARACTER SET tis620 COLLATE tis620_thai_ci;
+
+-- file16: OPD visits, their diagnoses, procedures, orders and non-list drug causes
+CREATE TABLE IF NOT EXISTS opd.opd (
+  regdate date NOT NULL,
+  hn varchar(15) NOT NULL,
+  frequency int NOT NULL,
+  ptclass varchar(5),
+  noptclass varchar(20),
+  hospmain varchar(5),
+  hospsub varchar(5),
+  class_expire date,
+  clinic varchar(10),
+  timescr varchar(8),
+  doctor varchar(20),
+  weight decimal(8,3),
+  PRIMARY KEY (regdate, hn, frequency)
+);
+
+CREATE TABLE IF NOT EXISTS opd.odiag (
+  regdate date NOT NULL,
+  hn varchar(15) NOT NULL,
+  frequency int NOT NULL,
+  diag varchar(10) NOT NULL,
+  dxtype varchar(1),
+  PRIMARY KEY (regdate, hn, frequency, diag)
+);
+
+CREATE TABLE IF NOT EXISTS opd.ooper (
+  regdate date NOT NULL,
+  hn varchar(15) NOT NULL,
+  frequency int NOT NULL,
+  oper varchar(10) NOT NULL,
+  PRIMARY KEY (regdate, hn, frequency, oper)
+);
+
+CREATE TABLE IF NOT EXISTS opd.item_ned (
+  regdate date NOT NULL,
+  hn varchar(15) NOT NULL,
+  frequency int NOT NULL,
+  code varchar(20) NOT NULL,
+  cause varchar(5),
+  PRIMARY KEY (regdate, hn, frequency, code)
+);
+
+CREATE TABLE IF NOT EXISTS opd.dent_order_opd (
+  regdate date NOT NULL,
+  hn varchar(15) NOT NULL,
+  frequency int NOT NULL,
+  codedent varchar(20) NOT NULL,
+  amount decimal(12,2),
+  price decimal(12,2),
+  support decimal(12,2),
+  nonsupport decimal(12,2),
+  to_grprice decimal(12,2),
+  PRIMARY KEY (regdate, hn, frequency, codedent)
+);
+
+CREATE TABLE IF NOT EXISTS opd.drug_order_opd (
+  regdate date NOT NULL,
+  hn varchar(15) NOT NULL,
+  frequency int NOT NULL,
+  codedrug varchar(20) NOT NULL,
+  namedrug varchar(255),
+  amount decimal(12,2),
+  price decimal(12,2),
+  support decimal(12,2),
+  nonsupport decimal(12,2),
+  to_grprice decimal(12,2),
+  PRIMARY KEY (regdate, hn, frequency, codedrug)
+);
+
+CREATE TABLE IF NOT EXISTS opd.lab_order_opd (
+  regdate date NOT NULL,
+  hn varchar(15) NOT NULL,
+  frequency int NOT NULL,
+  codelab varchar(20) NOT NULL,
+  amount decimal(12,2),
+  price decimal(12,2),
+  support decimal(12,2),
+  nonsupport decimal(12,2),
+  to_grprice decimal(12,2),
+  PRIMARY KEY (regdate, hn, frequency, codelab)
+);
+
+CREATE TABLE IF NOT EXISTS opd.xray_order_opd (
+  regdate date NOT NULL,
+  hn varchar(15) NOT NULL,
+  frequency int NOT NULL,
+  codexray varchar(20) NOT NULL,
+  amount decimal(12,2),
+  price decimal(12,2),
+  support decimal(12,2),
+  nonsupport decimal(12,2),
+  to_grprice decimal(12,2),
+  PRIMARY KEY (regdate, hn, frequency, codexray)
+);
+
+CREATE TABLE IF NOT EXISTS opd.other_order_opd (
+  regdate date NOT NULL,
+  hn varchar(15) NOT NULL,
+  frequency int NOT NULL,
+  codeother varchar(20) NOT NULL,
+  amount decimal(12,2),
+  price decimal(12,2),
+  support decimal(12,2),
+  nonsupport decimal(12,2),
+  to_grprice decimal(12,2),
+  PRIMARY KEY (regdate, hn, frequency, codeother)
+);
+
+-- ===== ipd =====
+CREATE DATABASE IF NOT EXISTS ipd CHARACTER SET tis620 COLLATE tis620_thai_ci;
+
+-- file16: admissions (by discharge date), their diagnoses, operations and drug orders
+CREATE TABLE IF NOT EXISTS ipd.ipd (
+  an varchar(15) NOT NULL,
+  hn varchar(15),
+  regdate date,
+  frequency int,
+  ptclass varchar(5),
+  ptclassno varchar(20),
+  hospmain varchar(5),
+  hospsub varchar(5),
+  class_expire date,
+  dateadm date,
+  timesend varchar(8),
+  datedsc date,
+  dsctime varchar(8),
+  dsc_status varchar(2),
+  dsc_type varchar(10),
+  dsc_ward varchar(10),
+  dsc_doctor varchar(20),
+  depart varchar(5),
+  weight decimal(8,3),
+  PRIMARY KEY (an)
+);
+
+CREATE TABLE IF NOT EXISTS ipd.idiag (
+  an varchar(15) NOT NULL,
+  hn varchar(15),
+  diag varchar(10) NOT NULL,
+  dxtype varchar(1),
+  dsc_date date,
+  PRIMARY KEY (an, diag)
+);
+
+CREATE TABLE IF NOT EXISTS ipd.ioper (
+  an varchar(15) NOT NULL,
+  hn varchar(15),
+  oper varchar(10) NOT NULL,
+  optype varchar(1),
+  doctor varchar(20),
+  startdate date,
+  start_time varchar(8),
+  enddate date,
+  end_time varchar(8),
+  dsc_date date,
+  PRIMARY KEY (an, oper)
+);
+
+CREATE TABLE IF NOT EXISTS ipd.order_ipd (
+  an varchar(15) NOT NULL,
+  orderdate date NOT NULL,
+  orderno int NOT NULL,
+  home int,
+  PRIMARY KEY (an, orderdate, orderno)
+);
+
+CREATE TABLE IF NOT EXISTS ipd.drug_order_ipd (
+  an varchar(15) NOT NULL,
+  hn varchar(15),
+  orderdate date NOT NULL,
+  orderno int NOT NULL,
+  codedrug varchar(20) NOT NULL,
+  namedrug varchar(255),
+  amount decimal(12,2),
+  price decimal(12,2),
+  PRIMARY KEY (an, orderdate, orderno, codedrug)
+);
+
+-- ===== ipd_cost =====
+CREATE DATABASE IF NOT EXISTS ipd_cost CHARACTER SET tis620 COLLATE tis620_thai_ci;
+
+-- file16 (CHT, CHA, AER): an admission's charges in sixteen groups, what the patient paid, accidents
+CREATE TABLE IF NOT EXISTS ipd_cost.cost (
+  an varchar(15) NOT NULL,
+  hn varchar(15),
+  cost_total decimal(12,2),
+  pt_paid decimal(12,2),
+  gr1 decimal(12,2),
+  paid_gr1 decimal(12,2),
+  gr2 decimal(12,2),
+  paid_gr2 decimal(12,2),
+  gr3 decimal(12,2),
+  paid_gr3 decimal(12,2),
+  gr4 decimal(12,2),
+  paid_gr4 decimal(12,2),
+  gr5 decimal(12,2),
+  paid_gr5 decimal(12,2),
+  gr6 decimal(12,2),
+  paid_gr6 decimal(12,2),
+  gr7 decimal(12,2),
+  paid_gr7 decimal(12,2),
+  gr8 decimal(12,2),
+  paid_gr8 decimal(12,2),
+  gr9 decimal(12,2),
+  paid_gr9 decimal(12,2),
+  gr10 decimal(12,2),
+  paid_gr10 decimal(12,2),
+  gr11 decimal(12,2),
+  paid_gr11 decimal(12,2),
+  gr12 decimal(12,2),
+  paid_gr12 decimal(12,2),
+  gr13 decimal(12,2),
+  paid_gr13 decimal(12,2),
+  gr14 decimal(12,2),
+  paid_gr14 decimal(12,2),
+  gr15 decimal(12,2),
+  paid_gr15 decimal(12,2),
+  gr16 decimal(12,2),
+  paid_gr16 decimal(12,2),
+  PRIMARY KEY (an)
+);
+
+CREATE TABLE IF NOT EXISTS ipd_cost.cost_type (
+  code varchar(2) NOT NULL,
+  code_cha_gr varchar(2),
+  PRIMARY KEY (code)
+);
+
+CREATE TABLE IF NOT EXISTS ipd_cost.ae_cost (
+  an varchar(15) NOT NULL,
+  hn varchar(15),
+  authae varchar(12),
+  aedate date,
+  aetime varchar(8),
+  aetype varchar(1),
+  oreftype varchar(4),
+  ucae varchar(1),
+  emtype varchar(1),
+  PRIMARY KEY (an)
+);
+
+-- ===== hos_bill =====
+CREATE DATABASE IF NOT EXISTS hos_bill CHARACTER SET tis620 COLLATE tis620_thai_ci;
+
+-- file16 (CHT): what the patient paid per visit, counted where status='OK'
+CREATE TABLE IF NOT EXISTS hos_bill.billopd (
+  billno varchar(20) NOT NULL,
+  regdate date NOT NULL,
+  hn varchar(15) NOT NULL,
+  frequency int NOT NULL,
+  ptpaid decimal(12,2),
+  status varchar(5),
+  PRIMARY KEY (billno)
+);
+
+CREATE TABLE IF NOT EXISTS hos_bill.billpcu (
+  billno varchar(20) NOT NULL,
+  regdate date NOT NULL,
+  hn varchar(15) NOT NULL,
+  frequency int NOT NULL,
+  ptpaid decimal(12,2),
+  status varchar(5),
+  PRIMARY KEY (billno)
 );
