@@ -80,7 +80,9 @@ sql -N -B -e "SELECT CONCAT('ALTER TABLE \`', SUBSTRING(n.table_schema, 8), '\`.
 sql -N -B -e "$DROP_COPIES" | sql
 sql < "$HERE/seed.sql"
 
-# 6. himconf.cfg for the program (passwords base64 of UTF-8, as EncDec decodes them)
+# 6. himconf.cfg for the program (passwords base64 of UTF-8, as EncDec decodes them).
+#    CHKCHAR620=1: the program sends SET NAMES tis620 before each query, so a query with warnings
+#    still reads (MySql.Data 6.9.12 cannot read MariaDB's utf8mb3 SHOW WARNINGS result otherwise).
 PASS64="$(printf '%s' "$DBPASS" | base64)"
 case "$PASS64" in *=*) echo "password length must be a multiple of 3" >&2; exit 1;; esac
 mkdir -p "$CFG_DIR"
@@ -93,5 +95,6 @@ SERVER21=127.0.0.1
 USER21=$DBUSER
 PASS21=$PASS64
 PORT21=$PORT
+CHKCHAR620=1
 CFG
 echo "HIMPRO stand-in ready on 127.0.0.1:$PORT (user $DBUSER); wrote $(cd "$CFG_DIR" && pwd)/himconf.cfg"
