@@ -51,6 +51,41 @@ public class DbpopTests
             Row(dt.Rows[1]));
     }
 
+    /// <summary>
+    /// What a loaded file rests on: the header line and blank lines are skipped, a date that is not
+    /// yyyymmdd becomes the zero date, and a line with more fields than the layout ends the reading.
+    /// </summary>
+    [Fact]
+    public void HeaderAndBlankLinesAreSkippedBadDatesAreZeroAndAnOverlongLineEndsTheFile()
+    {
+        string[] pids = { "9160000000033", "9160000000044", "9160000000055" };
+        Ui.Exec("delete from populace.persondata where pid in (@p0,@p1,@p2)", pids);
+        string file = Path.Combine(Path.GetTempPath(), "f16_dbpop_bad.txt");
+        File.WriteAllLines(file, new[] {
+            "PID;TITLE;FNAME;LNAME;BIRTHDATE",
+            "",
+            pids[0] + ";นาย;ทดสอบ;วันที่สั้น;2523;1",
+            pids[1] + ";นาย;ทดสอบ;เกิน" + new string(';', 30),
+            pids[2] + ";นาย;ทดสอบ;หลังบรรทัดเสีย;25230305;1" }, Encoding.GetEncoding(874));
+        string shown = null;
+        Ui.Run(() =>
+        {
+            Reponline main = Screens.Start();
+            Dbpop f = Screens.Open<Dbpop>(main, "mnuDbpop");
+            Ui.Get<TextBox>(f, "txt_fileOpen").Text = file;
+            Ui.Click(f, "btn_show_Click");
+            shown = Ui.Get<TextBox>(f, "txt_amount").Text;
+            Ui.Click(f, "btn_input_data_Click");
+            Assert.True(Ui.Wait(() => Screens.Count(Done) == 1));
+        });
+        DataTable dt = Ui.Query("select pid,lname,date_format(birthday,'%Y-%m-%d') from populace.persondata where pid in (@p0,@p1,@p2)", pids);
+        Ui.Exec("delete from populace.persondata where pid in (@p0,@p1,@p2)", pids);
+        File.Delete(file);
+        Assert.Equal("001", shown);
+        Assert.Equal(1, dt.Rows.Count);
+        Assert.Equal(new object[] { pids[0], "วันที่สั้น", "0000-00-00" }, dt.Rows[0].ItemArray);
+    }
+
     static object[] Row(DataRow r)
     {
         object[] v = new object[r.ItemArray.Length];

@@ -51,4 +51,20 @@ public class SetScheduleSendTests
         Ui.Exec("delete from hosdata.him_querydatac where tname in ('F16SCH_A','F16SCH_B')");
         Assert.Equal(new[] { "ปรับข้อมูลเรียบร้อย", "ยกเลิกประมวลผล Chronic Link แฟ้มที่เหลือ เรียบร้อย", "ยกเลิกประมวลผล 43 แฟ้มที่เหลือ เรียบร้อย", "ยกเลิกประมวลผล ทุกแฟ้มที่เหลือ เรียบร้อย" }, Ui.Messages);
     }
+
+    /// <summary>"update" with no row ticked sends nothing: every row keeps its range and chk.</summary>
+    [Fact]
+    public void UpdateWithNoRowTickedChangesNothing()
+    {
+        Ui.Exec("replace into hosdata.him_querydatac(tname,ftype,start_date,end_date,chk) values('F16SCH_C','F43','2024-03-01','2024-03-02',0)");
+        Ui.Run(() =>
+        {
+            SetScheduleSend f = Screens.Open<SetScheduleSend>(Screens.Start(), "mnuSchedule");
+            Ui.Get<Button>(f, "btnUpdate").PerformClick();
+        });
+        string after = Chk("F16SCH_C");
+        Ui.Exec("delete from hosdata.him_querydatac where tname='F16SCH_C'");
+        Assert.Equal("2024-03-01|2024-03-02|0", after);
+        Assert.Equal(new[] { "ปรับข้อมูลเรียบร้อย" }, Ui.Messages);
+    }
 }
