@@ -67,6 +67,8 @@ namespace chk_update_rep
                 this.Close();
                 return;
             }
+            // Login ends its dialog with Hide(); Mono re-enables the other windows only when a dialog closes.
+            this.Enabled = true;
             new bpub1().runconfighos();
             show_login();
         }
