@@ -45,7 +45,11 @@ static class Ui
         t.SetApartmentState(ApartmentState.STA);
         lock (Messages) { Messages.Clear(); pending.Clear(); }
         t.Start();
-        if (!t.Join(TimeSpan.FromMinutes(3))) throw new TimeoutException("UI body did not finish");
+        if (!t.Join(TimeSpan.FromMinutes(2)))
+        {
+            t.Abort();
+            throw new TimeoutException("UI body did not finish: " + string.Join("|", Messages));
+        }
         if (error != null) throw new Exception(error.Message, error);
     }
 
@@ -77,7 +81,8 @@ static class Ui
             if (hit.Value != null && f.Visible)
             {
                 pending.Remove(hit);
-                hit.Value(f);
+                // posted, so that a message box it opens is answered by the next tick
+                f.BeginInvoke(new Action(() => hit.Value(f)));
                 return;
             }
         }
