@@ -687,21 +687,19 @@ CREATE DATABASE IF NOT EXISTS hos_bill CHARACTER SET tis620 COLLATE tis620_thai_
 
 -- file16 (CHT): what the patient paid per visit, counted where status='OK'
 CREATE TABLE IF NOT EXISTS hos_bill.billopd (
-  billno varchar(20) NOT NULL,
   regdate date NOT NULL,
   hn varchar(15) NOT NULL,
   frequency int NOT NULL,
   ptpaid decimal(12,2),
-  status varchar(5),
-  PRIMARY KEY (billno)
+  status varchar(5) NOT NULL,
+  PRIMARY KEY (regdate, hn, frequency, status)
 );
 
 CREATE TABLE IF NOT EXISTS hos_bill.billpcu (
-  billno varchar(20) NOT NULL,
   regdate date NOT NULL,
   hn varchar(15) NOT NULL,
   frequency int NOT NULL,
   ptpaid decimal(12,2),
-  status varchar(5),
-  PRIMARY KEY (billno)
+  status varchar(5) NOT NULL,
+  PRIMARY KEY (regdate, hn, frequency, status)
 );
