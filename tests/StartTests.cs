@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using chk_update_rep;
@@ -14,43 +13,35 @@ public class StartTests
         Ui.Click(f, "btnLogin_Click");
     }
 
-    static bool IsOpen(Type t)
-    {
-        return Application.OpenForms.Cast<Form>().Any(f => f.GetType() == t && f.Visible);
-    }
-
     [Fact]
     public void MainWindowLogsInAndEachMenuEntryOpensItsScreen()
     {
         Ui.Run(() =>
         {
-            bglobal.chkMainOn = false;
-            Ui.On<Login>(f => LogIn(f, "ADMIN", "1234"));
-            Reponline main = new Reponline();
-            main.Show();
-            Assert.True(Ui.Wait(() => bglobal.chkMainOn), string.Join("|", Ui.Messages));
+            Reponline main = Screens.Start();
+            Assert.True(main.Enabled);
             Assert.Equal("/", bglobal.PathDash);
             Assert.Equal(new butil1().version, bglobal.rep_online_version);
             Assert.True(bglobal.ds_Title.Tables[0].Rows.Count > 0);
             Assert.Contains(bpub1.LoginName, Ui.Get<Label>(main, "lblLogin").Text);
 
-            var screens = new Dictionary<string, Type>
-            {
-                { "mnuFile43", typeof(file43) }, { "mnuFile16", typeof(file16) }, { "mnuRw", typeof(f43_rw) },
-                { "mnuSchedule", typeof(SetScheduleSend) }, { "mnuDbpop", typeof(Dbpop) }, { "mnuOfcB4", typeof(InClass2OFC_B4) },
-                { "mnuCscd", typeof(InClass2Cscd) }, { "mnuLgo", typeof(InClass2Lgo) }, { "mnuPerson", typeof(frm_person) },
-                { "mnuLabor", typeof(frm_labor) }, { "mnuAnc", typeof(frm_anc) }, { "mnuSetupServer", typeof(setupserver) },
-                { "mnuChkUpdate", typeof(chkupdate) },
-            };
-            foreach (var s in screens)
-            {
-                Ui.Get<ToolStripMenuItem>(main, s.Key).PerformClick();
-                Assert.True(Ui.Wait(() => IsOpen(s.Value)), s.Key);
-            }
+            Screens.Open<file43>(main, "mnuFile43");
+            Screens.Open<file16>(main, "mnuFile16");
+            Screens.Open<f43_rw>(main, "mnuRw");
+            Screens.Open<SetScheduleSend>(main, "mnuSchedule");
+            Screens.Open<Dbpop>(main, "mnuDbpop");
+            Screens.Open<InClass2OFC_B4>(main, "mnuOfcB4");
+            Screens.Open<InClass2Cscd>(main, "mnuCscd");
+            Screens.Open<InClass2Lgo>(main, "mnuLgo");
+            Screens.Open<frm_person>(main, "mnuPerson");
+            Screens.Open<frm_labor>(main, "mnuLabor");
+            Screens.Open<frm_anc>(main, "mnuAnc");
+            Screens.Open<setupserver>(main, "mnuSetupServer");
+            Screens.Open<chkupdate>(main, "mnuChkUpdate");
 
             Ui.On<Login>(f => LogIn(f, "ADMIN", "1234"));
             Ui.Get<ToolStripMenuItem>(main, "mnuLogin").PerformClick();
-            Assert.False(IsOpen(typeof(Login)));
+            Assert.DoesNotContain(Application.OpenForms.OfType<Login>(), f => f.Visible);
         });
     }
 }
