@@ -13,3 +13,8 @@ SELECT '10999' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM hosdata.confighos);
 -- had the 43-file titles yet, so the 43-file screen's load-time title setup runs on a first start.
 INSERT INTO hos.titles (pcucode, code, name, sex, showlist)
 SELECT '10999', 'T01', 'นาย', '1', 0 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM hos.titles);
+
+-- one reportable-disease range (only when there is none yet): the 43-file export's SURVEILLANCE
+-- builds its diagnosis filter from hos.code506 and does not finish on an empty table.
+INSERT INTO hos.code506 (code, min, max)
+SELECT '02', 'A00', 'A09' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM hos.code506);

@@ -75,7 +75,6 @@ namespace chk_update_rep
                         DataRow dr_ins = ds_disability.Tables["disability"].NewRow();
                         dr_ins["hospcode"] = strPcuCode;
                         dr_ins["pid"] = dst.Tables[0].Rows[i]["hn"].ToString(); //H
-                        dr_ins["cid"] = dst.Tables[0].Rows[i]["cardid"].ToString().Replace("-", "").Replace("_",""); //H
                         // Only the first eight characters, yyyymmdd, are kept. Each field has its
                         // own try, so one bad value drops only that field, not the row.
                         try { dr_ins["date_detect"] = dst.Tables[0].Rows[i]["a_date_detect"].ToString().Substring(0, 8).Replace("0000-00-00", "").Replace("-", ""); } catch { }//H
