@@ -1,10 +1,10 @@
 #!/usr/bin/env bash
 # Installs what is missing (Debian packages), builds both programs into bin/ and starts the
-# hospital database stand-in (stubs/db/start.sh), which writes bin/himconf.cfg.
+# hospital database stand-in (stubs/db/start.sh, which installs MariaDB and writes bin/himconf.cfg).
 set -euo pipefail
 cd "$(dirname "$0")"
 missing=""
-for pkg in mono-devel mariadb-server xvfb xauth libgdiplus; do
+for pkg in mono-devel xvfb xauth libgdiplus; do
   dpkg -s "$pkg" >/dev/null 2>&1 || missing="$missing $pkg"
 done
 if [ -n "$missing" ]; then
