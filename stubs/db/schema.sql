@@ -198,11 +198,7 @@ CREATE TABLE IF NOT EXISTS hos.xraylist (
   PRIMARY KEY (code)
 );
 
-CREATE TABLE IF NOT EXISTS hos.otherlist (
-  code varchar(20) NOT NULL,
-  pricegroup varchar(5),
-  PRIMARY KEY (code)
-);
+CREATE TABLE IF NOT EXISTS hos.otherlist LIKE hos.xraylist;
 
 CREATE TABLE IF NOT EXISTS hos.pricegroup (
   code varchar(5) NOT NULL,
@@ -275,11 +271,7 @@ CREATE TABLE IF NOT EXISTS hos.cigarcode (
   PRIMARY KEY (code)
 );
 
-CREATE TABLE IF NOT EXISTS hos.alcoholcode (
-  code varchar(5) NOT NULL,
-  code21 varchar(2),
-  PRIMARY KEY (code)
-);
+CREATE TABLE IF NOT EXISTS hos.alcoholcode LIKE hos.cigarcode;
 
 CREATE TABLE IF NOT EXISTS hos.village (
   villid varchar(8) NOT NULL,
@@ -359,47 +351,9 @@ CREATE TABLE IF NOT EXISTS nhso.ofc_b4 (
   PRIMARY KEY (pid)
 );
 
-CREATE TABLE IF NOT EXISTS nhso.cscd (
-  pcucode varchar(5),
-  hcode varchar(5),
-  hn varchar(15),
-  pid varchar(13) NOT NULL,
-  name varchar(100),
-  sex varchar(1),
-  dob date,
-  orgcode varchar(20),
-  orgprov varchar(10),
-  authno varchar(20),
-  authdate date,
-  cspid varchar(13),
-  csname varchar(100),
-  csrel varchar(10),
-  dateeff date,
-  dateexp date,
-  regdatetim datetime,
-  PRIMARY KEY (pid)
-);
+CREATE TABLE IF NOT EXISTS nhso.cscd LIKE nhso.ofc_b4;
 
-CREATE TABLE IF NOT EXISTS nhso.lgo (
-  pcucode varchar(5),
-  hcode varchar(5),
-  hn varchar(15),
-  pid varchar(13) NOT NULL,
-  name varchar(100),
-  sex varchar(1),
-  dob date,
-  orgcode varchar(20),
-  orgprov varchar(10),
-  authno varchar(20),
-  authdate date,
-  cspid varchar(13),
-  csname varchar(100),
-  csrel varchar(10),
-  dateeff date,
-  dateexp date,
-  regdatetim datetime,
-  PRIMARY KEY (pid)
-);
+CREATE TABLE IF NOT EXISTS nhso.lgo LIKE nhso.ofc_b4;
 
 -- ===== pcu =====
 CREATE DATABASE IF NOT EXISTS pcu CHARACTER SET tis620 COLLATE tis620_thai_ci;
@@ -1098,39 +1052,11 @@ CREATE TABLE IF NOT EXISTS opd.opd (
   PRIMARY KEY (regdate, hn, frequency)
 );
 
-CREATE TABLE IF NOT EXISTS opd.odiag (
-  regdate date NOT NULL,
-  hn varchar(15) NOT NULL,
-  frequency int NOT NULL,
-  diag varchar(10) NOT NULL,
-  dxtype varchar(1),
-  pcucode varchar(5),
-  listdiag varchar(2),
-  descrip varchar(255),
-  PRIMARY KEY (regdate, hn, frequency, diag)
-);
+CREATE TABLE IF NOT EXISTS opd.odiag LIKE pcu.pdiag;
 
-CREATE TABLE IF NOT EXISTS opd.ooper (
-  regdate date NOT NULL,
-  hn varchar(15) NOT NULL,
-  frequency int NOT NULL,
-  oper varchar(10) NOT NULL,
-  pcucode varchar(5),
-  listoper varchar(2),
-  optype varchar(1),
-  descrip varchar(255),
-  officer varchar(100),
-  PRIMARY KEY (regdate, hn, frequency, oper)
-);
+CREATE TABLE IF NOT EXISTS opd.ooper LIKE pcu.poper;
 
-CREATE TABLE IF NOT EXISTS opd.item_ned (
-  regdate date NOT NULL,
-  hn varchar(15) NOT NULL,
-  frequency int NOT NULL,
-  code varchar(20) NOT NULL,
-  cause varchar(5),
-  PRIMARY KEY (regdate, hn, frequency, code)
-);
+CREATE TABLE IF NOT EXISTS opd.item_ned LIKE pcu.item_ned;
 
 CREATE TABLE IF NOT EXISTS opd.dent_order_opd (
   regdate date NOT NULL,
@@ -1145,36 +1071,7 @@ CREATE TABLE IF NOT EXISTS opd.dent_order_opd (
   PRIMARY KEY (regdate, hn, frequency, codedent)
 );
 
-CREATE TABLE IF NOT EXISTS opd.drug_order_opd (
-  pcucode varchar(5),
-  regdate date NOT NULL,
-  hn varchar(15) NOT NULL,
-  frequency int NOT NULL,
-  codedrug varchar(20) NOT NULL,
-  namedrug varchar(255),
-  amount decimal(12,2),
-  price decimal(12,2),
-  support decimal(12,2),
-  nonsupport decimal(12,2),
-  to_grprice decimal(12,2),
-  seq int,
-  item_usage varchar(255),
-  doctor varchar(20),
-  room_order varchar(10),
-  recorder varchar(100),
-  time_order varchar(8),
-  status_drug varchar(5),
-  drug_user varchar(100),
-  timeout_drug varchar(8),
-  orderno int,
-  encrypted varchar(50),
-  sendamp int,
-  d_sendamp datetime,
-  sendpro int,
-  d_sendpro datetime,
-  date_update datetime,
-  PRIMARY KEY (regdate, hn, frequency, codedrug)
-);
+CREATE TABLE IF NOT EXISTS opd.drug_order_opd LIKE pcu.drug_order_pcu;
 
 CREATE TABLE IF NOT EXISTS opd.lab_order_opd (
   regdate date NOT NULL,
@@ -1219,204 +1116,35 @@ CREATE TABLE IF NOT EXISTS opd.other_order_opd (
 );
 
 -- file43: the same tables in opd and pcu, one column list for both (it unions their rows, some as a.*)
-CREATE TABLE IF NOT EXISTS opd.oqueue (
-  regdate date NOT NULL,
-  hn varchar(15) NOT NULL,
-  frequency int NOT NULL,
-  queue int,
-  death varchar(3),
-  PRIMARY KEY (regdate, hn, frequency)
-);
+CREATE TABLE IF NOT EXISTS opd.oqueue LIKE pcu.pqueue;
 
-CREATE TABLE IF NOT EXISTS opd.opd_pi (
-  regdate date NOT NULL,
-  hn varchar(15) NOT NULL,
-  frequency int NOT NULL,
-  pi varchar(255),
-  PRIMARY KEY (regdate, hn, frequency)
-);
+CREATE TABLE IF NOT EXISTS opd.opd_pi LIKE pcu.pcu_pi;
 
-CREATE TABLE IF NOT EXISTS opd.anc (
-  pcucode varchar(5),
-  regdate date NOT NULL,
-  hn varchar(15) NOT NULL,
-  frequency int NOT NULL,
-  gravida varchar(2),
-  lmp date,
-  edc date,
-  preg_age int,
-  invest_no int,
-  abnormal int,
-  pilot varchar(10),
-  ancplace varchar(10),
-  PRIMARY KEY (regdate, hn, frequency)
-);
+CREATE TABLE IF NOT EXISTS opd.anc LIKE pcu.anc;
 
-CREATE TABLE IF NOT EXISTS opd.pp (
-  pcucode varchar(5),
-  hn varchar(15) NOT NULL,
-  childhn varchar(15) NOT NULL,
-  cpid varchar(13),
-  lmp date,
-  bdate date,
-  bplace varchar(1),
-  bhosp varchar(5),
-  btype varchar(1),
-  bdoctor varchar(1),
-  bweigth int,
-  vitk varchar(1),
-  lborn int,
-  sborn int,
-  daterec datetime,
-  bcare1 date,
-  bcare2 date,
-  bcare3 date,
-  ppcare1 date,
-  ppcare2 date,
-  ppcare3 date,
-  ppres varchar(1),
-  PRIMARY KEY (hn, childhn)
-);
+CREATE TABLE IF NOT EXISTS opd.pp LIKE pcu.pp;
 
-CREATE TABLE IF NOT EXISTS opd.fp (
-  pcucode varchar(5),
-  regdate date NOT NULL,
-  hn varchar(15) NOT NULL,
-  code varchar(2) NOT NULL,
-  amount int,
-  PRIMARY KEY (regdate, hn, code)
-);
+CREATE TABLE IF NOT EXISTS opd.fp LIKE pcu.fp;
 
-CREATE TABLE IF NOT EXISTS opd.ptvaccine (
-  pcucode varchar(5),
-  regdate date NOT NULL,
-  hn varchar(15) NOT NULL,
-  frequency int NOT NULL,
-  code varchar(10) NOT NULL,
-  hserv varchar(5),
-  officer varchar(100),
-  PRIMARY KEY (regdate, hn, frequency, code)
-);
+CREATE TABLE IF NOT EXISTS opd.ptvaccine LIKE pcu.ptvaccine;
 
-CREATE TABLE IF NOT EXISTS opd.nutri (
-  pcucode varchar(5),
-  regdate date NOT NULL,
-  hn varchar(15) NOT NULL,
-  frequency int NOT NULL,
-  childdevelop varchar(1),
-  food varchar(1),
-  bottle varchar(1),
-  head decimal(5,1),
-  PRIMARY KEY (regdate, hn, frequency)
-);
+CREATE TABLE IF NOT EXISTS opd.nutri LIKE pcu.nutri;
 
-CREATE TABLE IF NOT EXISTS opd.result_lab_opd (
-  pcucode varchar(5),
-  regdate date NOT NULL,
-  hn varchar(15) NOT NULL,
-  frequency int NOT NULL,
-  orderno int,
-  labcode varchar(20) NOT NULL,
-  labname varchar(100) NOT NULL,
-  code_chk_result varchar(20),
-  result_lab varchar(50),
-  PRIMARY KEY (regdate, hn, frequency, labcode, labname)
-);
+CREATE TABLE IF NOT EXISTS opd.result_lab_opd LIKE pcu.result_lab_pcu;
 
-CREATE TABLE IF NOT EXISTS opd.ttm_opdvisit (
-  vid int NOT NULL,
-  pcucode varchar(5),
-  regdate date,
-  hn varchar(15),
-  pdx varchar(10),
-  sdx1 varchar(10),
-  sdx2 varchar(10),
-  sdx3 varchar(10),
-  PRIMARY KEY (vid)
-);
+CREATE TABLE IF NOT EXISTS opd.ttm_opdvisit LIKE pcu.ttm_pcuvisit;
 
-CREATE TABLE IF NOT EXISTS opd.ttm_opddiag (
-  vid int NOT NULL,
-  position varchar(2),
-  ttmoper varchar(10) NOT NULL,
-  useroper varchar(20),
-  PRIMARY KEY (vid, ttmoper)
-);
+CREATE TABLE IF NOT EXISTS opd.ttm_opddiag LIKE pcu.ttm_pcudiag;
 
-CREATE TABLE IF NOT EXISTS opd.ttm_opddrug (
-  vid int NOT NULL
-);
+CREATE TABLE IF NOT EXISTS opd.ttm_opddrug LIKE pcu.ttm_pcudrug;
 
-CREATE TABLE IF NOT EXISTS opd.scrrisk (
-  pcucode varchar(5),
-  regdate date NOT NULL,
-  hn varchar(15) NOT NULL,
-  frequency int NOT NULL,
-  scrrisk0 varchar(1),
-  scrrisk1 varchar(1),
-  scrrisk2 varchar(1),
-  scrrisk3 varchar(1),
-  scrrisk4 varchar(1),
-  scrrisk5 varchar(1),
-  scrrisk6 varchar(1),
-  scrrisk7 varchar(1),
-  scrrisk8 varchar(1),
-  scrfam0 varchar(1),
-  scrfam1 varchar(1),
-  scrfam2 varchar(1),
-  scrfam3 varchar(1),
-  scrfam4 varchar(1),
-  scrfam5 varchar(1),
-  scrfam6 varchar(1),
-  scrfam7 varchar(1),
-  PRIMARY KEY (regdate, hn, frequency)
-);
+CREATE TABLE IF NOT EXISTS opd.scrrisk LIKE pcu.scrrisk;
 
-CREATE TABLE IF NOT EXISTS opd.chkfoot (
-  pcucode varchar(5),
-  regdate date NOT NULL,
-  hn varchar(15) NOT NULL,
-  result_left varchar(1),
-  result_right varchar(1),
-  ulcer varchar(1),
-  nail varchar(1),
-  wart varchar(1),
-  footshape varchar(1),
-  hair varchar(1),
-  temp varchar(1),
-  tenia varchar(1),
-  skincolor varchar(1),
-  sensory varchar(1),
-  dieskin varchar(1),
-  PRIMARY KEY (regdate, hn)
-);
+CREATE TABLE IF NOT EXISTS opd.chkfoot LIKE pcu.chkfoot;
 
-CREATE TABLE IF NOT EXISTS opd.chkeye (
-  pcucode varchar(5),
-  regdate date NOT NULL,
-  hn varchar(15) NOT NULL,
-  result_left varchar(10),
-  result_right varchar(10),
-  va_left varchar(10),
-  va_right varchar(10),
-  iop_left varchar(10),
-  iop_right varchar(10),
-  macular varchar(10),
-  PRIMARY KEY (regdate, hn)
-);
+CREATE TABLE IF NOT EXISTS opd.chkeye LIKE pcu.chkeye;
 
-CREATE TABLE IF NOT EXISTS opd.pticf (
-  pcucode varchar(5),
-  regdate date NOT NULL,
-  hn varchar(15) NOT NULL,
-  frequency int NOT NULL,
-  seq int,
-  disableid varchar(20),
-  icfwithlevel varchar(10) NOT NULL,
-  icflevel varchar(1),
-  recorder varchar(100),
-  PRIMARY KEY (regdate, hn, frequency, icfwithlevel)
-);
+CREATE TABLE IF NOT EXISTS opd.pticf LIKE pcu.pticf;
 
 -- ===== ipd =====
 CREATE DATABASE IF NOT EXISTS ipd CHARACTER SET tis620 COLLATE tis620_thai_ci;
@@ -1576,14 +1304,7 @@ CREATE TABLE IF NOT EXISTS hos_bill.billopd (
   PRIMARY KEY (regdate, hn, frequency, status)
 );
 
-CREATE TABLE IF NOT EXISTS hos_bill.billpcu (
-  regdate date NOT NULL,
-  hn varchar(15) NOT NULL,
-  frequency int NOT NULL,
-  ptpaid decimal(12,2),
-  status varchar(5) NOT NULL,
-  PRIMARY KEY (regdate, hn, frequency, status)
-);
+CREATE TABLE IF NOT EXISTS hos_bill.billpcu LIKE hos_bill.billopd;
 
 -- file43 (ADMISSION): what the patient paid for an admission
 CREATE TABLE IF NOT EXISTS hos_bill.billipd (

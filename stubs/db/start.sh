@@ -69,7 +69,8 @@ SQL
 sql < "$HERE/schema.sql"
 DROP_COPIES="SELECT CONCAT('DROP DATABASE \`', schema_name, '\`;') FROM information_schema.schemata WHERE schema_name LIKE 'zz\\_new\\_%'"
 sql -N -B -e "$DROP_COPIES" | sql
-sed -E 's/(CREATE[[:space:]]+(DATABASE|TABLE)[[:space:]]+IF[[:space:]]+NOT[[:space:]]+EXISTS[[:space:]]+`?)([A-Za-z0-9_]+)/\1zz_new_\3/I' \
+sed -E -e 's/(CREATE[[:space:]]+(DATABASE|TABLE)[[:space:]]+IF[[:space:]]+NOT[[:space:]]+EXISTS[[:space:]]+`?)([A-Za-z0-9_]+)/\1zz_new_\3/I' \
+  -e 's/([[:space:]]LIKE[[:space:]]+)([A-Za-z0-9_]+\.)/\1zz_new_\2/I' \
   "$HERE/schema.sql" | sql
 sql -N -B -e "SELECT CONCAT('ALTER TABLE \`', SUBSTRING(n.table_schema, 8), '\`.\`', n.table_name, '\` ADD COLUMN \`', n.column_name, '\` ', n.column_type, ';')
   FROM information_schema.columns n
