@@ -60,6 +60,8 @@ public class UpdateTests
                 Ui.Click(f, "btn_upload_Click");
                 Assert.True(Ui.Wait(() => Ui.Messages.Count == 3));
                 downloaded = File.ReadAllBytes("tmp_uprep");
+                // the program ends, as its finish message says
+                Assert.True(Ui.Wait(() => f.IsDisposed));
             });
         }
         finally

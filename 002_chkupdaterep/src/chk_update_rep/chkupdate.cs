@@ -145,6 +145,9 @@ namespace chk_update_rep {
               MessageBoxIcon.Information);
 
             Process.Start("chk_update_rep.exe");
+            // The updater ends report_online by name; under Mono another process sees it as
+            // mono-sgen, so the program also ends itself as the message says.
+            Application.Exit();
         }
     }
 
