@@ -147,6 +147,7 @@ public class File43Tests
             Assert.Equal(new[] { "F43001" }, Pids(folder, "WOMEN"));
             Assert.Equal(new[] { "F43002" }, Pids(folder, "ADMISSION"));
 
+            Assert.Matches("^20190101[0-9]{6}$", Read(folder, "PERSON").Single(r => r["PID"] == "F43001")["D_UPDATE"]);
             var home = Read(folder, "HOME").Single(r => r["HID"] == "F43H1");
             Assert.Equal(new[] { "10999", "10010000001", "12/3", "02", "01", "01", "10", "20190315100000" },
                 new[] { "HOSPCODE", "HOUSE_ID", "HOUSE", "VILLAGE", "TAMBON", "AMPHUR", "CHANGWAT", "D_UPDATE" }.Select(c => home[c]));

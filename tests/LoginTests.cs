@@ -107,8 +107,7 @@ public class LoginTests
         {
             Ui.Run(() =>
             {
-                setupserver f = new setupserver();
-                f.Show();
+                setupserver f = Screens.Open<setupserver>(Screens.Start(), "mnuSetupServer");
                 Assert.Equal("himpro", Ui.Get<TextBox>(f, "txthimuser").Text);
 
                 // a failed connection says so and the form stays open
@@ -127,6 +126,8 @@ public class LoginTests
             datacenter dc = new datacenter();
             dc.start();
             Assert.Equal(new[] { "127.0.0.1", "himpro7", "himpro7", "3306" }, new[] { dc.strHimproServer, dc.strHimproUser, dc.strHimproPass, dc.strHimproPort });
+            // the other lines (SERVER21, USER21, PASS21, PORT21, CHKCHAR620 from stubs/db/start.sh) stay as they were
+            Assert.Equal(new object[] { "127.0.0.1", "himpro", "himpro", "3306", 1 }, new object[] { dc.strServer, dc.strUser, dc.strPass, dc.strPort, dc.intSetChar620 });
         }
         finally
         {

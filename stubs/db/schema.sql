@@ -915,7 +915,7 @@ CREATE TABLE IF NOT EXISTS pt.pt (
   ptrace varchar(3),
   religion varchar(2),
   passport varchar(20),
-  date_update datetime,
+  date_update date,
   PRIMARY KEY (hn)
 );
 

@@ -64,19 +64,20 @@ GRANT ALL PRIVILEGES ON *.* TO '$DBUSER'@'%' WITH GRANT OPTION;
 GRANT ALL PRIVILEGES ON *.* TO '$DBUSER'@'localhost' WITH GRANT OPTION;
 SQL
 
-# 5. schema, then columns added to schema.sql since a table was created, then seed rows.
-#    The columns come from loading schema.sql once more into zz_new_<db> copies and comparing.
+# 5. schema, then columns added to schema.sql or given another type since a table was created,
+#    then seed rows. The columns come from loading schema.sql once more into zz_new_<db> copies and
+#    comparing.
 sql < "$HERE/schema.sql"
 DROP_COPIES="SELECT CONCAT('DROP DATABASE \`', schema_name, '\`;') FROM information_schema.schemata WHERE schema_name LIKE 'zz\\_new\\_%'"
 sql -N -B -e "$DROP_COPIES" | sql
 sed -E -e 's/(CREATE[[:space:]]+(DATABASE|TABLE)[[:space:]]+IF[[:space:]]+NOT[[:space:]]+EXISTS[[:space:]]+`?)([A-Za-z0-9_]+)/\1zz_new_\3/I' \
   -e 's/([[:space:]]LIKE[[:space:]]+)([A-Za-z0-9_]+\.)/\1zz_new_\2/I' \
   "$HERE/schema.sql" | sql
-sql -N -B -e "SELECT CONCAT('ALTER TABLE \`', SUBSTRING(n.table_schema, 8), '\`.\`', n.table_name, '\` ADD COLUMN \`', n.column_name, '\` ', n.column_type, ';')
+sql -N -B -e "SELECT CONCAT('ALTER TABLE \`', SUBSTRING(n.table_schema, 8), '\`.\`', n.table_name, '\`', IF(o.column_name IS NULL, ' ADD', ' MODIFY'), ' COLUMN \`', n.column_name, '\` ', n.column_type, ';')
   FROM information_schema.columns n
   LEFT JOIN information_schema.columns o ON o.table_schema = SUBSTRING(n.table_schema, 8)
     AND o.table_name = n.table_name AND o.column_name = n.column_name
-  WHERE n.table_schema LIKE 'zz\\_new\\_%' AND o.column_name IS NULL
+  WHERE n.table_schema LIKE 'zz\\_new\\_%' AND (o.column_name IS NULL OR o.column_type <> n.column_type)
   ORDER BY n.table_schema, n.table_name, n.ordinal_position" | sql
 sql -N -B -e "$DROP_COPIES" | sql
 sql < "$HERE/seed.sql"

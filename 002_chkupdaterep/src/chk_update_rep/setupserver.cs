@@ -50,6 +50,18 @@ namespace chk_update_rep
             strconfig += "HIMPROPASS=" + objbkt2.Encode(txthimpass.Text) + Environment.NewLine;
             strconfig += "HIMPROUSER=" + txthimuser.Text + Environment.NewLine;
             strconfig += "HIMPROPORT=" + txthimport.Text +Environment.NewLine;
+            // Every other line of himconf.cfg (SERVER21, CHKCHAR620, comments ...) is kept.
+            if (System.IO.File.Exists("himconf.cfg"))
+            {
+                foreach (string line in System.IO.File.ReadAllLines("himconf.cfg"))
+                {
+                    string key = line.Split('=')[0].Trim().Replace(" ", "").ToUpper();
+                    if (key != "" && key != "HIMPROSERVER" && key != "HIMPROPASS" && key != "HIMPROUSER" && key != "HIMPROPORT")
+                    {
+                        strconfig += line + Environment.NewLine;
+                    }
+                }
+            }
           
             // The file is written before the connection test, so settings that fail the test are
             // still saved.
