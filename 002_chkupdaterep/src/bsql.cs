@@ -960,7 +960,6 @@ public class bsql
         MySqlConnection msqlConnect = new MySqlConnection(sqlconnect());
         msqlConnect.Open();
         MySqlCommand msqlCommand = new MySqlCommand();
-        msqlConnect.Open();
         msqlCommand = new MySqlCommand(strsql, msqlConnect);
         msqlCommand.ExecuteNonQuery();
         msqlConnect.Close();
@@ -977,7 +976,6 @@ public class bsql
         MySqlCommand msqlCommand = new MySqlCommand();
         try
         {
-            msqlConnect.Open();
             string strsql = "LOAD DATA LOCAL INFILE '" + strFilePath + "' INTO TABLE " + strTable + " IGNORE 1 LINES";
             msqlCommand = new MySqlCommand(strsql, msqlConnect);
             msqlCommand.ExecuteNonQuery();
