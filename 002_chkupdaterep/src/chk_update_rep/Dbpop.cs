@@ -16,6 +16,8 @@ namespace chk_update_rep
         private DelegateSub dlg_query;
         private Thread t_query;
         private int intAmo_query = 0;
+        private int intErr_query = 0;
+        private bool bln_disability = false;
        
         public Dbpop()
             {
@@ -25,8 +27,8 @@ namespace chk_update_rep
             private void btn_select_file_Click(object sender, EventArgs e)
                 {
             openFileDialog1.FileName = "*.txt";
-                openFileDialog1.ShowDialog();
-                txt_fileOpen.Text = openFileDialog1.FileName;
+                if (openFileDialog1.ShowDialog() == DialogResult.OK)
+                    txt_fileOpen.Text = openFileDialog1.FileName;
                 }
 
             private void btn_exit_Click(object sender, EventArgs e)
@@ -39,6 +41,7 @@ namespace chk_update_rep
                 if (txt_fileOpen.Text == "") return;
 
                 dt_show = TextToDataTable(txt_fileOpen.Text);
+                bln_disability = txt_fileOpen.Text.ToUpper().IndexOf("DISABILITY") != -1;
 
                 dataGridView1.DataSource = dt_show;
                 // "#,000" pads to at least three digits, so 5 shows as "005" and 1234 as "1,234".
@@ -50,7 +53,7 @@ namespace chk_update_rep
                 {
                 string t = "";
                 // The layout is chosen by whether the path contains DISABILITY, in any case.
-                // run_query repeats this test, and its column indexes depend on the same choice.
+                // btn_show_Click saves this choice for run_query, whose column indexes depend on it.
                 if (txt_fileOpen.Text.ToUpper().IndexOf("DISABILITY") != -1)
                     {
                     t = "PID;TITLE;FNAME;LNAME;BIRTHDATE;SEX;CHAT;STATUS_DOLA;MAININSCL;SUBINSCL;STARTDATE;EXPDATE;HMAIN;HMAIN_OP;HSUB;PURCHASEPROVINCE;DISABILITY_STATUS;NEP_REGDATE;SSI_REGDATE;GUARDIAN_PID;DT1;DT2;DT3;DT4;DT5;DT6;WORKDATE";
@@ -85,15 +88,16 @@ var headers = t.Split(';');
                             {
                              // A line with fewer fields than columns leaves the rest null. One
                              // with more fields makes Rows.Add throw, and the catch below then
-                             // stops reading, so later lines are not loaded.
+                             // stops reading and names the line, so later lines are not loaded.
                              string[] ln = line.Split(';');
                              res.Rows.Add(ln);
                             }
                         i++;
                         }
                     }
-                catch
+                catch (Exception ex)
                     {
+                    MessageBox.Show("หยุดอ่านข้อมูลที่บรรทัด " + (i + 1).ToString() + " : " + ex.Message, "แจ้งทราบ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 try
                     {
@@ -128,6 +132,7 @@ return res;
                 // Not empty, so the timer's Substring(0, 1) cannot throw, and not "=", so the
                 // timer does not stop early.
                 txt_amount.Text = "  ";
+                intErr_query = 0;
                 timer1.Enabled = true;
                 dlg_query = show_query;
                 try { t_query = new System.Threading.Thread(new System.Threading.ThreadStart(run_query)); }
@@ -174,9 +179,9 @@ return res;
                             // In the disability layout, CHAT goes to address, MAININSCL to
                             // datatype and SUBINSCL to pttype. STATUS_DOLA and HMAIN_OP are not
                             // written.
-                            if (txt_fileOpen.Text.ToUpper().IndexOf("DISABILITY") != -1)
+                            if (bln_disability)
                                 {
-                                   // Any failure is swallowed and the row is skipped, but the
+                                   // Any failure is counted and the row is skipped, but the
                                    // counter still advances.
                                    try 
                                        {
@@ -195,6 +200,7 @@ return res;
                                         }
                                     catch
                                         {
+                                        intErr_query++;
                                         }
                                     }
                                 else
@@ -218,6 +224,7 @@ return res;
                                         }
                                     catch
                                         {
+                                        intErr_query++;
                                         }
                                     }
                             }
@@ -255,7 +262,7 @@ return res;
                     timer1.Enabled = false;
                     btn_input_data.Enabled = true;
 
-                    MessageBox.Show("ประมวลผลเรียบร้อย", "แจ้งทราบ",MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(intErr_query == 0 ? "ประมวลผลเรียบร้อย" : "บันทึกข้อมูลไม่สำเร็จ " + intErr_query.ToString("#,##0") + " รายการ", "แจ้งทราบ",MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                 }
 
