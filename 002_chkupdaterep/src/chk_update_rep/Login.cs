@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
@@ -32,7 +33,7 @@ namespace chk_update_rep
 
             try
             {
-                foreach (Form frm in collection)
+                foreach (Form frm in collection.Cast<Form>().ToList())
                 {
                     frm.Close();
                 }
@@ -195,7 +196,7 @@ namespace chk_update_rep
             //ตรวจสอบ userlogin ว่า ระบุมาหรือไม่ ?
             ds = new bsql().BdsHimproServer("select cast(netpass as char) netpass,date_format(expire,'%Y-%m-%d') expire,userlogin,username,date_format(lastchgpwd,'%Y-%m-%d') lastchgpwd from hosdata.user where userlogin='" + MySqlHelper.EscapeString(txtUser.Text) + "' ", "himusr");
 
-            if (ds.Tables["himusr"].Rows.Count > 0)
+            if (ds.Tables["himusr"] != null && ds.Tables["himusr"].Rows.Count > 0)
             {
                 bglobal.ds_Pub1 = ds;
                 new ChangPass().ShowDialog();
