@@ -1937,7 +1937,7 @@ namespace chk_update_rep
             new butil1().kill_ifpcucode_0(strPcuCode);
             if (strPtClassSelect != "")
             {
-                strConPtClass = " and a.ptclass in(" + strPtClassSelect + ")";
+                strConPtClass = " and c.ptclass in(" + strPtClassSelect + ")";
             }
             else
             {
@@ -1947,7 +1947,7 @@ namespace chk_update_rep
             strtable = strtable.ToLower();
             string strSQL;
             strSQL = "";
-            strSQL = "select a.optype,b.regist_no DROPID,a.doctor,a.an,a.oper,concat(year(a.startdate),'-',date_format(a.startdate,'%m-%d')) DATEIN,a.start_time timein,concat(year(a.enddate),'-',date_format(a.enddate,'%m-%d')) DATEOUT,a.end_time timeout from ipd.ioper a left join hosdata.user b on a.doctor=b.username left join ipd.ipd c on a.an=c.an and a.hn=c.hn where a.dsc_date between '" + strDate1 + "' and '" + strDate2 + "' and left(a.hn,1)<>'x' ";
+            strSQL = "select a.optype,b.regist_no DROPID,a.doctor,a.an,a.oper,concat(year(a.startdate),'-',date_format(a.startdate,'%m-%d')) DATEIN,a.start_time timein,concat(year(a.enddate),'-',date_format(a.enddate,'%m-%d')) DATEOUT,a.end_time timeout from ipd.ioper a left join hosdata.user b on a.doctor=b.username left join ipd.ipd c on a.an=c.an and a.hn=c.hn where a.dsc_date between '" + strDate1 + "' and '" + strDate2 + "' and left(a.hn,1)<>'x' " + strConPtClass;
             new datacenter().CreateTextFile("1iop.txt", strSQL, "", false);
             DataSet dsData = new DataSet();
             dsData = new bsql().BdsHimproServer(strSQL.ToLower(), "s");
@@ -2085,7 +2085,7 @@ namespace chk_update_rep
                 strSQL = "select 'OPD' data,c.cardid,a.hn,'' an,concat(year(a.regdate),'-',date_format(a.regdate,'%m-%d')) s_regdate,a.frequency,b.pqueue seq,a.ptclass,d.drgcode from opd.opd a left join pcu.pcu_seq b on  a.regdate=b.regdate and a.hn=b.hn and a.frequency=b.frequency left join hos.insclasses d on a.ptclass=d.code left join pt.pt c on a.hn=c.hn where a.regdate between '" + strDate1 + "' and '" + strDate2 + "' and left(a.hn,1)<>'x' " + strConPtClass + " union ";
                 strSQL += "select 'PCU' data,c.cardid,a.hn,'' an,concat(year(a.regdate),'-',date_format(a.regdate,'%m-%d')) s_regdate,a.frequency,b.pqueue seq,a.ptclass,d.drgcode from pcu.pcu a left join pcu.pcu_seq b on  a.regdate=b.regdate and a.hn=b.hn and a.frequency=b.frequency left join hos.insclasses d on a.ptclass=d.code left join pt.pt c on a.hn=c.hn where a.regdate between '" + strDate1 + "' and '" + strDate2 + "' and left(a.hn,1)<>'x' " + strConPtClass + " union ";
             }
-            strSQL += " select 'IPD' data,c.cardid,a.hn,a.an,concat(year(a.regdate),'-',date_format(a.regdate,'%m-%d')) regdate,a.frequency,' ' seq,a.ptclass,b.drgcode from ipd.ipd a left join hos.insclasses b on a.ptclass=b.code left join pt.pt c on a.hn=c.hn where a.datedsc between '" + strDate1 + "' and '" + strDate2 + "' and left(a.hn,1)<>'x' " + strConPtClass;
+            strSQL += " select 'IPD' data,c.cardid,a.hn,a.an,concat(year(a.regdate),'-',date_format(a.regdate,'%m-%d')) s_regdate,a.frequency,' ' seq,a.ptclass,b.drgcode from ipd.ipd a left join hos.insclasses b on a.ptclass=b.code left join pt.pt c on a.hn=c.hn where a.datedsc between '" + strDate1 + "' and '" + strDate2 + "' and left(a.hn,1)<>'x' " + strConPtClass;
             new datacenter().CreateTextFile("1cht.txt", strSQL, "", false);
             DataSet dsData = new DataSet();
             dsData = new bsql().BdsHimproServer(strSQL.ToLower(), "s");
@@ -2116,17 +2116,17 @@ namespace chk_update_rep
                         {
                             try
                             {
-                                sql = "select sum(price) isum from opd.dent_order_opd where regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + " union ";
-                                sql += "select sum(price) isum  from opd.drug_order_opd where regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + " union ";
-                                sql += "select sum(price) isum  from opd.lab_order_opd where regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + " union ";
-                                sql += "select sum(price) isum  from opd.xray_order_opd where regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + " union ";
-                                sql += "select sum(price) isum  from opd.other_order_opd where regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + " union ";
+                                sql = "select sum(price) isum from opd.dent_order_opd where regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + " union all ";
+                                sql += "select sum(price) isum  from opd.drug_order_opd where regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + " union all ";
+                                sql += "select sum(price) isum  from opd.lab_order_opd where regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + " union all ";
+                                sql += "select sum(price) isum  from opd.xray_order_opd where regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + " union all ";
+                                sql += "select sum(price) isum  from opd.other_order_opd where regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + " union all ";
 
                                 // The PCU order tables are also limited to this site's pcucode.
-                                sql += "select sum(price) isum  from pcu.dent_order_pcu where pcucode='" + MySqlHelper.EscapeString(strPcuCode) + "' and regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + " union ";
-                                sql += "select sum(price) isum  from pcu.drug_order_pcu where pcucode='" + MySqlHelper.EscapeString(strPcuCode) + "' and regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + " union ";
-                                sql += "select sum(price) isum  from pcu.lab_order_pcu where pcucode='" + MySqlHelper.EscapeString(strPcuCode) + "' and regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + " union ";
-                                sql += "select sum(price) isum  from pcu.xray_order_pcu where pcucode='" + MySqlHelper.EscapeString(strPcuCode) + "' and regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + " union ";
+                                sql += "select sum(price) isum  from pcu.dent_order_pcu where pcucode='" + MySqlHelper.EscapeString(strPcuCode) + "' and regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + " union all ";
+                                sql += "select sum(price) isum  from pcu.drug_order_pcu where pcucode='" + MySqlHelper.EscapeString(strPcuCode) + "' and regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + " union all ";
+                                sql += "select sum(price) isum  from pcu.lab_order_pcu where pcucode='" + MySqlHelper.EscapeString(strPcuCode) + "' and regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + " union all ";
+                                sql += "select sum(price) isum  from pcu.xray_order_pcu where pcucode='" + MySqlHelper.EscapeString(strPcuCode) + "' and regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + " union all ";
                                 sql += "select sum(price) isum  from pcu.other_order_pcu where pcucode='" + MySqlHelper.EscapeString(strPcuCode) + "' and regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + "  ";
                                 DataSet ds_price = new bsql().BdsHimproServer(sql, "pr");
                                 try
@@ -2148,7 +2148,7 @@ namespace chk_update_rep
                             {
                                 // Paid is the sum of ptpaid over both bill tables, counting only
                                 // rows with status 'OK'.
-                                sql = "select sum(isum) as isum from  (select sum(ptpaid) isum from hos_bill.billopd where regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + "  and status='OK' union ";
+                                sql = "select sum(isum) as isum from  (select sum(ptpaid) isum from hos_bill.billopd where regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + "  and status='OK' union all ";
                                 sql += "select sum(ptpaid) isum from hos_bill.billpcu where regdate='" + qdate + "' and hn='" + qhn + "' and frequency=" + dsData.Tables[0].Rows[ia]["frequency"].ToString().Trim() + "  and status='OK') as bb ";
 
                                 DataSet ds_paid = new bsql().BdsHimproServer(sql, "pr");
@@ -2333,15 +2333,15 @@ namespace chk_update_rep
                             // stage's main query. Order lines with an empty price group are
                             // reported as '00'.
                             String strSQL_s = "select sum(price) as isum,sum(amount) as iamo,sum(support) sup, sum(nonsupport) nonsup,if(pricegroup is not null and trim(pricegroup)<>'',pricegroup,'00') pricegroup,pricegroup.DrgGroup,pricegroup.nhso_group from ";
-                            strSQL_s+="(select 'DENT' datatype,a.codedent code,a.price,a.support,a.nonsupport,a.amount,a.to_grprice,b.pricegroup from opd.dent_order_opd a left join hos.dentallist b on a.codedent=b.Code where regdate ='" + qdate + "' and hn='" + qhn + "' and frequency=" + frequency + " union ";
-                            strSQL_s+="select 'DRUG' datatype,a.codedrug code,a.price,a.support,a.nonsupport,a.amount,a.to_grprice,if(b.pricegroup is not null and trim(b.pricegroup)<>'',b.pricegroup,'00') pricegroup from opd.drug_order_opd a left join hos.itemlist b on a.codedrug=b.itemcode where regdate ='" + qdate + "' and hn='" + qhn + "' and frequency=" + frequency + " union ";
-                            strSQL_s+="select 'LAB' datatype,a.codelab code,a.price,a.support,a.nonsupport,a.amount,a.to_grprice,if(b.pricegroup is not null and trim(b.pricegroup)<>'',b.pricegroup,'00') pricegroup from opd.lab_order_opd a left join hos.lablist b on a.codelab=b.code where regdate ='" + qdate + "' and hn='" + qhn + "' and frequency=" + frequency + "  union ";
-                            strSQL_s+="select 'XRAY' datatype,a.codexray code,a.price,a.support,a.nonsupport,a.amount,a.to_grprice,if(b.pricegroup is not null and trim(b.pricegroup)<>'',b.pricegroup,'00') pricegroup from opd.xray_order_opd a left join hos.xraylist b on a.codexray=b.code where regdate ='" + qdate + "' and hn='" + qhn + "' and frequency=" + frequency + " union ";
-                            strSQL_s+="select 'OTHER' datatype,a.codeother code,a.price,a.support,a.nonsupport,a.amount,a.to_grprice,if(b.pricegroup is not null and trim(b.pricegroup)<>'',b.pricegroup,'00') pricegroup from opd.other_order_opd a left join hos.otherlist b on a.codeother=b.code where regdate ='" + qdate + "' and hn='" + qhn + "' and frequency=" + frequency + " union  ";
-                            strSQL_s+="select 'DENT' datatype,a.codedent code,a.price,a.support,a.nonsupport,a.amount,a.to_grprice,b.pricegroup from pcu.dent_order_pcu a left join hos.dentallist b on a.codedent=b.Code where regdate ='" + qdate + "' and hn='" + qhn + "' and frequency=" + frequency + " union ";
-                            strSQL_s+="select 'DRUG' datatype,a.codedrug code,a.price,a.support,a.nonsupport,a.amount,a.to_grprice,if(b.pricegroup is not null and trim(b.pricegroup)<>'',b.pricegroup,'00') pricegroup from pcu.drug_order_pcu a left join hos.itemlist b on a.codedrug=b.itemcode where regdate ='" + qdate + "' and hn='" + qhn + "' and frequency=" + frequency + " union ";
-                            strSQL_s+="select 'LAB' datatype,a.codelab code,a.price,a.support,a.nonsupport,a.amount,a.to_grprice,if(b.pricegroup is not null and trim(b.pricegroup)<>'',b.pricegroup,'00') pricegroup from pcu.lab_order_pcu a left join hos.lablist b on a.codelab=b.code where regdate ='" + qdate + "' and hn='" + qhn + "' and frequency=" + frequency + "  union ";
-                            strSQL_s+="select 'XRAY' datatype,a.codexray code,a.price,a.support,a.nonsupport,a.amount,a.to_grprice,if(b.pricegroup is not null and trim(b.pricegroup)<>'',b.pricegroup,'00') pricegroup from pcu.xray_order_pcu a left join hos.xraylist b on a.codexray=b.code where regdate ='" + qdate + "' and hn='" + qhn + "' and frequency=" + frequency + " union ";
+                            strSQL_s+="(select 'DENT' datatype,a.codedent code,a.price,a.support,a.nonsupport,a.amount,a.to_grprice,b.pricegroup from opd.dent_order_opd a left join hos.dentallist b on a.codedent=b.Code where regdate ='" + qdate + "' and hn='" + qhn + "' and frequency=" + frequency + " union all ";
+                            strSQL_s+="select 'DRUG' datatype,a.codedrug code,a.price,a.support,a.nonsupport,a.amount,a.to_grprice,if(b.pricegroup is not null and trim(b.pricegroup)<>'',b.pricegroup,'00') pricegroup from opd.drug_order_opd a left join hos.itemlist b on a.codedrug=b.itemcode where regdate ='" + qdate + "' and hn='" + qhn + "' and frequency=" + frequency + " union all ";
+                            strSQL_s+="select 'LAB' datatype,a.codelab code,a.price,a.support,a.nonsupport,a.amount,a.to_grprice,if(b.pricegroup is not null and trim(b.pricegroup)<>'',b.pricegroup,'00') pricegroup from opd.lab_order_opd a left join hos.lablist b on a.codelab=b.code where regdate ='" + qdate + "' and hn='" + qhn + "' and frequency=" + frequency + "  union all ";
+                            strSQL_s+="select 'XRAY' datatype,a.codexray code,a.price,a.support,a.nonsupport,a.amount,a.to_grprice,if(b.pricegroup is not null and trim(b.pricegroup)<>'',b.pricegroup,'00') pricegroup from opd.xray_order_opd a left join hos.xraylist b on a.codexray=b.code where regdate ='" + qdate + "' and hn='" + qhn + "' and frequency=" + frequency + " union all ";
+                            strSQL_s+="select 'OTHER' datatype,a.codeother code,a.price,a.support,a.nonsupport,a.amount,a.to_grprice,if(b.pricegroup is not null and trim(b.pricegroup)<>'',b.pricegroup,'00') pricegroup from opd.other_order_opd a left join hos.otherlist b on a.codeother=b.code where regdate ='" + qdate + "' and hn='" + qhn + "' and frequency=" + frequency + " union all  ";
+                            strSQL_s+="select 'DENT' datatype,a.codedent code,a.price,a.support,a.nonsupport,a.amount,a.to_grprice,b.pricegroup from pcu.dent_order_pcu a left join hos.dentallist b on a.codedent=b.Code where regdate ='" + qdate + "' and hn='" + qhn + "' and frequency=" + frequency + " union all ";
+                            strSQL_s+="select 'DRUG' datatype,a.codedrug code,a.price,a.support,a.nonsupport,a.amount,a.to_grprice,if(b.pricegroup is not null and trim(b.pricegroup)<>'',b.pricegroup,'00') pricegroup from pcu.drug_order_pcu a left join hos.itemlist b on a.codedrug=b.itemcode where regdate ='" + qdate + "' and hn='" + qhn + "' and frequency=" + frequency + " union all ";
+                            strSQL_s+="select 'LAB' datatype,a.codelab code,a.price,a.support,a.nonsupport,a.amount,a.to_grprice,if(b.pricegroup is not null and trim(b.pricegroup)<>'',b.pricegroup,'00') pricegroup from pcu.lab_order_pcu a left join hos.lablist b on a.codelab=b.code where regdate ='" + qdate + "' and hn='" + qhn + "' and frequency=" + frequency + "  union all ";
+                            strSQL_s+="select 'XRAY' datatype,a.codexray code,a.price,a.support,a.nonsupport,a.amount,a.to_grprice,if(b.pricegroup is not null and trim(b.pricegroup)<>'',b.pricegroup,'00') pricegroup from pcu.xray_order_pcu a left join hos.xraylist b on a.codexray=b.code where regdate ='" + qdate + "' and hn='" + qhn + "' and frequency=" + frequency + " union all ";
                             strSQL_s+="select 'OTHER' datatype,a.codeother code,a.price,a.support,a.nonsupport,a.amount,a.to_grprice,if(b.pricegroup is not null and trim(b.pricegroup)<>'',b.pricegroup,'00') pricegroup from pcu.other_order_pcu a left join hos.otherlist b on a.codeother=b.code where regdate ='" + qdate + "' and hn='" + qhn + "' and frequency=" + frequency;
                             strSQL_s += ") as bb left join hos.pricegroup on bb.pricegroup=pricegroup.code group by pricegroup";
                             new datacenter().CreateTextFile("1cha_s_opd.txt", strSQL_s, "", false);
@@ -2923,7 +2923,7 @@ namespace chk_update_rep
 
                     // The unit price is the summed price divided by the summed amount: a price of
                     // 120 for 12 units gives "10.00".
-                    String drugprice = (new butil1().strtonum(dsData.Tables[0].Rows[ia]["price"].ToString().Trim()) / new butil1().strtonum(dsData.Tables[0].Rows[ia]["amount"].ToString().Trim())).ToString("0.00").Trim();
+                    String drugprice = (new butil1().strtonum(dsData.Tables[0].Rows[ia]["amount"].ToString().Trim()) == 0 ? 0 : new butil1().strtonum(dsData.Tables[0].Rows[ia]["price"].ToString().Trim()) / new butil1().strtonum(dsData.Tables[0].Rows[ia]["amount"].ToString().Trim())).ToString("0.00").Trim();
                     String unit = new butil1().escapeChar(dsData.Tables[0].Rows[ia]["UnitName"].ToString().Trim()).Trim();
                     String unit_pack = new butil1().escapeChar(dsData.Tables[0].Rows[ia]["model"].ToString().Trim()).Trim();
                     // DRUGREMARK is "E" followed by the cause when item_ned has one for the order;
