@@ -35,7 +35,7 @@ namespace chk_update_rep
 								dr["dname"]=ds_pro.Tables[0].Rows[ii]["name"].ToString();					
 								dr["didstd"]=ds_pro.Tables[0].Rows[ii]["didstd"].ToString();
 								dr["amount"]=ds_pro.Tables[0].Rows[ii]["amount"].ToString();
-								dr["DRUGPRICE"]=(new butil1().strtonum(ds_pro.Tables[0].Rows[ii]["price"].ToString())/new butil1().strtonum(ds_pro.Tables[0].Rows[ii]["amount"].ToString())).ToString("0.00");
+								dr["DRUGPRICE"]=(new butil1().strtonum(ds_pro.Tables[0].Rows[ii]["amount"].ToString())==0 ? 0 : new butil1().strtonum(ds_pro.Tables[0].Rows[ii]["price"].ToString())/new butil1().strtonum(ds_pro.Tables[0].Rows[ii]["amount"].ToString())).ToString("0.00");
 								dr["DRUGCOST"]=(new butil1().strtonum(dr["DRUGPRICE"].ToString())*0.7).ToString("0.00");
 								dr["DATETIME_ADMIT"]=ds_pro.Tables[0].Rows[ii]["dateadm"].ToString()+(ds_pro.Tables["drug_ipd"].Rows[ii]["timesend"].ToString().Replace(":","")+"000000").Substring(0,6).Replace("0000-00-00","").Replace("-","");
 								dr["datestart"]=ds_pro.Tables[0].Rows[ii]["datestart"].ToString().Replace("0000-00-00","").Replace("-","");
@@ -46,6 +46,8 @@ namespace chk_update_rep
 								if (ds_pro.Tables[0].Rows[ii]["unit"].ToString()=="")
 								{
 									dr["unit"]=ds_pro.Tables[0].Rows[ii]["unitname"].ToString();
+									if (dr["unit"].ToString().Length>=3)
+									{
 									if (dr["unit"].ToString().Substring(0,3) =="TAB")dr["unit"]="027"; 
 									if (dr["unit"].ToString().Substring(0,3) =="AMP")dr["unit"]="035"; 
 									if (dr["unit"].ToString().Substring(0,3) =="ขวด")dr["unit"]="006"; 
@@ -56,6 +58,7 @@ namespace chk_update_rep
 									if (dr["unit"].ToString().Substring(0,3) =="แผง")dr["unit"]="024"; 
 									if (dr["unit"].ToString().Substring(0,3) =="ตลั")dr["unit"]="015"; 
 									if (dr["unit"].ToString().Substring(0,3) =="เม็")dr["unit"]="027"; 
+									}
 								}
 								else
 								{
