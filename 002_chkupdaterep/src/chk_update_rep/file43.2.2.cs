@@ -115,7 +115,7 @@ g.code21 cigar,h.code21 alcohol,
 (select result_lab from opd.result_lab_opd where regdate=a.regdate and hn=a.hn and frequency=a.frequency and (labcode in (" + sql_glu_cod_in + @") or labname in(" + sql_glu_lab_in + @")) 
  union 
 select result_lab from pcu.result_lab_pcu where regdate=a.regdate and hn=a.hn and frequency=a.frequency and (labcode in (" + sql_glu_cod_in + @") or labname in(" + sql_glu_lab_in + @")) limit 1) as fbs3,
-(select result_lab from pcu.result_lab_pcu where regdate=a.regdate and hn=a.hn and frequency=a.frequency and (labcode in (" + sql_glu_cod_out + @") or labname in(" + sql_glu_lab_out + @")) 
+(select result_lab from opd.result_lab_opd where regdate=a.regdate and hn=a.hn and frequency=a.frequency and (labcode in (" + sql_glu_cod_out + @") or labname in(" + sql_glu_lab_out + @")) 
  union 
 select result_lab from pcu.result_lab_pcu where regdate=a.regdate and hn=a.hn and frequency=a.frequency and (labcode in (" + sql_glu_cod_out + @") or labname in(" + sql_glu_lab_out + @")) limit 1) as fbs4,d.recorder ";
             sql = sql + @" from pcu.pdiag a  
