@@ -89,7 +89,8 @@ namespace chk_update_rep
                 // from pcu.person into hdc.person and clears flagnhsoauto for every listed pid. It
                 // is skipped when no visit matched.
                 if (pid != "")
-                    new bsql().mycmdhimpro("set @ihn =" + pid + "; set @run = replace('update hdc.person as a,pcu.person as b set a.typearea=b.typearea , a.flagnhsoauto=null where a.pid=b.p_code and a.pid in (xxxx) ;','xxxx',@ihn); prepare st from @run; execute st ; ");
+                    new bsql().mycmdhimpro("set @ihn ='" + MySqlHelper.EscapeString(pid) + "'; set @run = replace('update hdc.person as a,pcu.person as b set a.typearea=b.typearea , a.flagnhsoauto=null where a.pid=b.p_code and a.pid in (xxxx) ;','xxxx',@ihn); prepare st from @run; execute st ; ");
+                if (pid == "") pid = "''";
 
 
 
@@ -701,6 +702,7 @@ namespace chk_update_rep
                 {
                     sseq = dsxx.Tables[0].Rows[i]["seq1"].ToString();
                 }
+                if (sseq == "") continue;
 
                 if (dsxx.Tables[0].Rows[i]["tyvisit"].ToString() == "OPD")
                 {
