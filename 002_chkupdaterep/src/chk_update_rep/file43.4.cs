@@ -49,7 +49,7 @@ namespace chk_update_rep
                 // alias. A name that matches no column returns null.
                 DataColumn[] PrimaryKeyColumns = new DataColumn[2];
                 PrimaryKeyColumns[0] = ds_newborn.Tables[0].Columns["pid"];
-                PrimaryKeyColumns[1] = ds_newborn.Tables[0].Columns["seq"];
+                PrimaryKeyColumns[1] = ds_newborn.Tables[0].Columns["hospcode"];
 
                 // Setting PrimaryKey adds a unique constraint and makes the key columns reject
                 // null. The table is empty at this point, so no existing rows can clash. Any
@@ -254,9 +254,10 @@ namespace chk_update_rep
 
             if (checkDup.Checked)
             {
-                DataColumn[] PrimaryKeyColumns = new DataColumn[2];
-                PrimaryKeyColumns[0] = ds_procedure_refer.Tables[0].Columns["pid"];
-                PrimaryKeyColumns[1] = ds_procedure_refer.Tables[0].Columns["seq"];
+                DataColumn[] PrimaryKeyColumns = new DataColumn[3];
+                PrimaryKeyColumns[0] = ds_procedure_refer.Tables[0].Columns["REFERID"];
+                PrimaryKeyColumns[1] = ds_procedure_refer.Tables[0].Columns["TIMESTART"];
+                PrimaryKeyColumns[2] = ds_procedure_refer.Tables[0].Columns["PROCEDCODE"];
 
                 try
                 {
@@ -446,9 +447,10 @@ namespace chk_update_rep
 
             if (checkDup.Checked)
             {
-                DataColumn[] PrimaryKeyColumns = new DataColumn[2];
-                PrimaryKeyColumns[0] = ds_community_activity.Tables[0].Columns["pid"];
-                PrimaryKeyColumns[1] = ds_community_activity.Tables[0].Columns["seq"];
+                DataColumn[] PrimaryKeyColumns = new DataColumn[3];
+                PrimaryKeyColumns[0] = ds_community_activity.Tables[0].Columns["VID"];
+                PrimaryKeyColumns[1] = ds_community_activity.Tables[0].Columns["DATE_START"];
+                PrimaryKeyColumns[2] = ds_community_activity.Tables[0].Columns["COMACTIVITY"];
 
                 try
                 {
@@ -560,14 +562,14 @@ namespace chk_update_rep
             ds_accident.Tables[0].Rows.Remove(dr);
 
 
-            // This key uses an, and an accident row without an AN value cannot be stored under a
-            // null key. Setting the key makes an disallow null, while a blank string is still
+            // This key uses seq, and an accident row without a SEQ value cannot be stored under a
+            // null key. Setting the key makes seq disallow null, while a blank string is still
             // accepted.
             if (checkDup.Checked)
             {
                 DataColumn[] PrimaryKeyColumns = new DataColumn[2];
                 PrimaryKeyColumns[0] = ds_accident.Tables[0].Columns["pid"];
-                PrimaryKeyColumns[1] = ds_accident.Tables[0].Columns["an"];
+                PrimaryKeyColumns[1] = ds_accident.Tables[0].Columns["seq"];
 
                 try
                 {
@@ -776,7 +778,7 @@ namespace chk_update_rep
             if (checkDup.Checked)
             {
                 DataColumn[] PrimaryKeyColumns = new DataColumn[1];
-                PrimaryKeyColumns[0] = ds_provider.Tables[0].Columns["pid"];
+                PrimaryKeyColumns[0] = ds_provider.Tables[0].Columns["PROVIDER"];
 
 
                 try
@@ -835,7 +837,7 @@ namespace chk_update_rep
             if (checkDup.Checked)
             {
                 DataColumn[] PrimaryKeyColumns = new DataColumn[1];
-                PrimaryKeyColumns[0] = ds_village.Tables[0].Columns["cid"];
+                PrimaryKeyColumns[0] = ds_village.Tables[0].Columns["vid"];
 
 
                 try
