@@ -424,20 +424,20 @@ namespace chk_update_rep
                             {
                                 dr["unit"] = ds1.Tables[0].Rows[i]["unitname"].ToString();
                                 // Matching is on the first three characters of the unit name. A
-                                // name shorter than three characters throws here, and the outer
-                                // catch drops the whole row. Once a code such as "027" is
+                                // name shorter than three characters matches nothing and is kept
+                                // as it is. Once a code such as "027" is
                                 // assigned, the later checks see those three digits and match
                                 // nothing.
-                                if (dr["unit"].ToString().Substring(0, 3) == "TAB") dr["unit"] = "027";
-                                if (dr["unit"].ToString().Substring(0, 3) == "AMP") dr["unit"] = "035";
-                                if (dr["unit"].ToString().Substring(0, 3) == "ขวด") dr["unit"] = "006";
-                                if (dr["unit"].ToString().Substring(0, 3) == "BOT") dr["unit"] = "006";
-                                if (dr["unit"].ToString().Substring(0, 3) == "CAP") dr["unit"] = "009";
-                                if (dr["unit"].ToString().Substring(0, 3) == "ซอง") dr["unit"] = "013";
-                                if (dr["unit"].ToString().Substring(0, 3) == "แคป") dr["unit"] = "009";
-                                if (dr["unit"].ToString().Substring(0, 3) == "แผง") dr["unit"] = "024";
-                                if (dr["unit"].ToString().Substring(0, 3) == "ตลั") dr["unit"] = "015";
-                                if (dr["unit"].ToString().Substring(0, 3) == "เม็") dr["unit"] = "027";
+                                if (dr["unit"].ToString().StartsWith("TAB", StringComparison.Ordinal)) dr["unit"] = "027";
+                                if (dr["unit"].ToString().StartsWith("AMP", StringComparison.Ordinal)) dr["unit"] = "035";
+                                if (dr["unit"].ToString().StartsWith("ขวด", StringComparison.Ordinal)) dr["unit"] = "006";
+                                if (dr["unit"].ToString().StartsWith("BOT", StringComparison.Ordinal)) dr["unit"] = "006";
+                                if (dr["unit"].ToString().StartsWith("CAP", StringComparison.Ordinal)) dr["unit"] = "009";
+                                if (dr["unit"].ToString().StartsWith("ซอง", StringComparison.Ordinal)) dr["unit"] = "013";
+                                if (dr["unit"].ToString().StartsWith("แคป", StringComparison.Ordinal)) dr["unit"] = "009";
+                                if (dr["unit"].ToString().StartsWith("แผง", StringComparison.Ordinal)) dr["unit"] = "024";
+                                if (dr["unit"].ToString().StartsWith("ตลั", StringComparison.Ordinal)) dr["unit"] = "015";
+                                if (dr["unit"].ToString().StartsWith("เม็", StringComparison.Ordinal)) dr["unit"] = "027";
                             }
                             else
                             {
@@ -712,9 +712,8 @@ namespace chk_update_rep
                                 // cleaned code is non-empty, and the code does not start with
                                 // "9999". This check uses the source clinic, not dr["clinic"], so
                                 // modes "1" and "2" still need one. A cleaned code shorter than
-                                // four characters makes Substring throw, and the row is dropped
-                                // silently.
-                                if (ds2.Tables["proced"].Rows[i]["clinic"].ToString() != "" && ds2.Tables["proced"].Rows[i]["oper"].ToString().Replace(".", "").Replace("*", "").Replace(";", "").Replace("-", "") != "" && ds2.Tables["proced"].Rows[i]["oper"].ToString().Replace(".", "").Replace("*", "").Replace(";", "").Replace("-", "").Substring(0, 4) != "9999")
+                                // four characters cannot start with "9999" and is kept.
+                                if (ds2.Tables["proced"].Rows[i]["clinic"].ToString() != "" && ds2.Tables["proced"].Rows[i]["oper"].ToString().Replace(".", "").Replace("*", "").Replace(";", "").Replace("-", "") != "" && !ds2.Tables["proced"].Rows[i]["oper"].ToString().Replace(".", "").Replace("*", "").Replace(";", "").Replace("-", "").StartsWith("9999", StringComparison.Ordinal))
                                 {
                                     ds_proced.Tables[0].Rows.Add(dr);
                                     if (chk_send2hdc.Checked)
