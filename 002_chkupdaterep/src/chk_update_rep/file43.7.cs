@@ -642,9 +642,9 @@ namespace chk_update_rep
         }
         private void run_postnatal()
         {
-            // When sending is on, hdc.postnatal rows whose ppcare lies in the range are deleted
-            // before the new rows are sent.
-            if (this.chk_send2hdc.Checked == true) new bsql().mycmdhimpro("delete from hdc.postnatal where ppcare between '" + sqlstr(this.strDate1) + "' and '" + sqlstr(this.strDate2) + "' " );
+            // When sending is on, this unit's hdc.postnatal rows whose ppcare lies in the range are
+            // deleted before the new rows are sent.
+            if (this.chk_send2hdc.Checked == true) new bsql().mycmdhimpro("delete from hdc.postnatal where hospcode='" + sqlstr(this.strPcuCode) + "' and ppcare between '" + sqlstr(this.strDate1) + "' and '" + sqlstr(this.strDate2) + "' " );
             string mySql = "select a.ppres,a.bhosp,a.lborn,a.sborn,concat(year(a.lmp),date_format(a.lmp,'%m%d')) lmp,concat(year(b.edc),date_format(b.edc,'%m%d')) edc,concat(year(ppcare1),date_format(a.ppcare1,'%m%d')) ppcare1,concat(year(a.ppcare2),date_format(a.ppcare2,'%m%d')) ppcare2,";
             mySql += "concat(year(a.ppcare3),date_format(a.ppcare3,'%m%d')) ppcare3,a.bweigth,a.hn,a.lmp,a.bplace,a.bhosp,a.btype,a.bdoctor,a.childhn,a.vitk,c.p_code pid,c.cardid cid,a.cpid,concat(year(a.daterec),date_format(a.daterec,'%m%d')) a_daterec,concat(year(a.bdate),date_format(a.bdate,'%m%d')) a_bdate,d.recorder,";
             mySql = mySql + "b.gravida  from opd.pp a left join opd.anc b on a.hn=b.hn and a.lmp=b.lmp left join pt.pt c on a.hn=c.hn left join opd.opd d on b.regdate=d.regdate and b.hn=d.hn and b.frequency=d.frequency  where a.bdate between '" + sqlstr(strDate1) + "' and '" + sqlstr(strDate2) + "' or ppcare1  between '" + sqlstr(strDate1) + "' and '" + sqlstr(strDate2) + "'  or ppcare2  between '" + sqlstr(strDate1) + "' and '" + sqlstr(strDate2) + "'  or ppcare3  between '" + sqlstr(strDate1) + "' and '" + sqlstr(strDate2) + "' ";
