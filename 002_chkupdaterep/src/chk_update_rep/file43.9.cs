@@ -284,9 +284,9 @@ namespace chk_update_rep
                         // A zero inpatient weight falls back to the weight from the OPD visit that
                         // opened the admission.
                         if (dr_ins["ADMITWEIGHT"].ToString() == "0.0") dr_ins["ADMITWEIGHT"] = new butil1().strtonum(dst.Tables[0].Rows[i]["oweight"].ToString()).ToString("0.0"); //H
-                        // Over 200 is read as grams, and the replacement always comes from the OPD
-                        // weight, so an OPD weight of 3400 becomes "3.4".
-                        if (new butil1().strtoint(dr_ins["ADMITWEIGHT"].ToString()) > 200) dr_ins["ADMITWEIGHT"] = (new butil1().strtonum(dst.Tables[0].Rows[i]["oweight"].ToString()) / 1000).ToString("0.0").Trim();
+                        // Over 200 is read as grams and divided by 1000, so a weight of 3400
+                        // becomes "3.4".
+                        if (new butil1().strtonum(dr_ins["ADMITWEIGHT"].ToString()) > 200) dr_ins["ADMITWEIGHT"] = (new butil1().strtonum(dr_ins["ADMITWEIGHT"].ToString()) / 1000).ToString("0.0").Trim();
                         // This empty check must stay after the fallbacks, because they test for
                         // "0.0" and would otherwise see an empty string instead.
                         if (dr_ins["ADMITWEIGHT"].ToString() == "0.0") dr_ins["ADMITWEIGHT"] = ""; //H
@@ -406,10 +406,10 @@ namespace chk_update_rep
             {
                 if (chk_send2hdc.Checked)
                 {
-                    // When sending, rows already at the data center for admissions discharged in
+                    // When sending, this unit's rows at the data center for admissions discharged in
                     // this range are deleted first, so a rerun of the same range replaces them
                     // instead of adding duplicates. If the delete fails, the export still runs.
-                    new bsql().mycmdhimpro("delete from hdc.charge_ipd where an in (select an from ipd.ipd where datedsc between '" + sql_text(strDate1) + "' and '" + sql_text(strDate2) + "') ;");
+                    new bsql().mycmdhimpro("delete from hdc.charge_ipd where hospcode='" + sql_text(strPcuCode) + "' and an in (select an from ipd.ipd where datedsc between '" + sql_text(strDate1) + "' and '" + sql_text(strDate2) + "') ;");
                 }
             }
             catch { }
