@@ -39,10 +39,10 @@ namespace chk_update_rep
         private void timer_start_Tick(object sender, EventArgs e)
         {
 
-            show_data();
             // One-shot: disabling here stops later ticks from re-running the lookup and
             // overwriting anything typed since.
             timer_start.Enabled = false;
+            show_data();
 
         }
 
@@ -77,11 +77,13 @@ namespace chk_update_rep
                   txt_code_sex.Text = ds.Tables[0].Rows[0]["sex"].ToString();
                   // The birthdate round-trips through ToString and Convert.ToDateTime, so it is
                   // parsed with the current culture. A NULL birthdate becomes an empty string,
-                  // which Convert.ToDateTime rejects with a FormatException. In that case the
-                  // fields after this line are left unset.
+                  // so both birth date fields are skipped in that case.
+                  if (!string.IsNullOrEmpty(ds.Tables[0].Rows[0]["birthdate"].ToString()))
+                  {
                   msk_birth.Text = new butil1().ToTdate(Convert.ToDateTime(ds.Tables[0].Rows[0]["birthdate"].ToString()));
                 // This parses the same column a second time, for the spelled-out Thai date.
                 txt_birth_char.Text = new butil1().ToTdateStr(Convert.ToDateTime(ds.Tables[0].Rows[0]["birthdate"].ToString()));
+                  }
                   
                   // The fields from here on receive raw codes only. The matching description boxes
                   // (txt_abogroup, txt_race and so on) are not filled by this method.
