@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace chk_update_rep
@@ -12,11 +13,11 @@ namespace chk_update_rep
 
         private void btnexit_Click(object sender, EventArgs e)
         {
-            // Closing a form removes it from OpenForms while this loop walks it. Any exception
+            // Closing a form removes it from OpenForms, so this loop walks a copy. Any exception
             // skips Application.Exit and is swallowed.
             FormCollection fc = Application.OpenForms;
             try { 
-                foreach (Form frmTemp in fc) { 
+                foreach (Form frmTemp in fc.Cast<Form>().ToList()) { 
                     frmTemp.Close(); 
                 }
                 Application.Exit();
