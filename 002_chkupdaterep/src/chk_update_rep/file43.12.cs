@@ -416,7 +416,7 @@ namespace chk_update_rep
             {
                 if (chk_send2hdc.Checked)
                 {
-                    new bsql().mycmdhimpro("delete from hdc.charge_opd where date_serv between '" + strDate1 + "' and '" + strDate2 + "' ");
+                    new bsql().mycmdhimpro("delete from hdc.charge_opd where hospcode='" + sqlstr(strPcuCode) + "' and date_serv between '" + strDate1 + "' and '" + strDate2 + "' ");
                 }
             }
             catch { }
