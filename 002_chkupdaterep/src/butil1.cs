@@ -1816,7 +1816,7 @@ public class butil1
         }
         if (strToEsc.IndexOf(Convert.ToChar(13).ToString()) > -1)
         {
-            strToEsc = strToEsc.Replace(Keys.Return.ToString(), @"\" + Convert.ToChar(13));
+            strToEsc = strToEsc.Replace(Convert.ToChar(13).ToString(), @"\" + Convert.ToChar(13));
         }
 
         return strToEsc;
@@ -1842,7 +1842,7 @@ public class butil1
         }
         if (strToEsc.IndexOf(Convert.ToChar(13).ToString()) > -1)
         {
-            strToEsc = strToEsc.Replace(Keys.Return.ToString(), @" ");
+            strToEsc = strToEsc.Replace(Convert.ToChar(13).ToString(), @" ");
         }
         if (strToEsc.IndexOf(",") > -1)
         {
