@@ -49,8 +49,8 @@ namespace chk_update_rep
         {
             // A pattern used as the file name makes the dialog list only .dbf files.
             this.openFileDialog1.FileName = "*.dbf";
-            this.openFileDialog1.ShowDialog();
-            this.txt_fileOpen.Text = this.openFileDialog1.FileName;
+            if (this.openFileDialog1.ShowDialog() == DialogResult.OK)
+                this.txt_fileOpen.Text = this.openFileDialog1.FileName;
         }
 
         private void btn_show_Click(object sender, EventArgs e)

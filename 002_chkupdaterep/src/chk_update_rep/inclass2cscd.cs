@@ -125,8 +125,8 @@ namespace chk_update_rep
             // A cancelled dialog leaves "*.dbf", which passes the extension test and then fails in
             // the select, ending in the catch.
             this.openFileDialog1.FileName = "*.dbf";
-            this.openFileDialog1.ShowDialog();
-            this.txt_fileOpen.Text = this.openFileDialog1.FileName;
+            if (this.openFileDialog1.ShowDialog() == DialogResult.OK)
+                this.txt_fileOpen.Text = this.openFileDialog1.FileName;
         }
 
         private void btn_show_Click(object sender, EventArgs e)
