@@ -27,7 +27,7 @@ public class File43Tests
     /// <summary>Removes the rows of these tests, so each test sees only its own.</summary>
     static void Clear()
     {
-        foreach (string t in new[] { "pt.pt", "opd.opd", "opd.odiag", "opd.anc", "opd.pp", "pcu.fp", "pcu.disability", "ipd.ipd" })
+        foreach (string t in new[] { "pt.pt", "opd.opd", "opd.odiag", "opd.anc", "opd.pp", "pcu.fp", "pcu.disability", "ipd.ipd", "opd.drug_order_opd", "opd.lab_order_opd", "opd.ttm_opdvisit" })
             Ui.Exec("delete from " + t + " where hn like 'F43%'");
         Ui.Exec("delete from pcu.person where p_code like 'F43%'");
         Ui.Exec("delete from pcu.house where h_code like 'F43%'");
@@ -108,7 +108,9 @@ public class File43Tests
     /// <summary>
     /// A month with persons, visits with a diagnosis, a house, a birth with its anc, a disability, a
     /// family-planning record and an admission: every file is written with those rows, the zip
-    /// holds them, and with "send to HDC" the rows are in the hdc tables.
+    /// holds them, and with "send to HDC" the rows are in the hdc tables. A visit's drug and lab
+    /// orders of the same sum both count in its PRICE, and a traditional-medicine visit with no
+    /// visit queue to move to is kept.
     /// </summary>
     [Fact]
     public void ExportOfAMonthWritesEveryFileTheZipAndTheHdcRows()
@@ -123,6 +125,9 @@ public class File43Tests
         Birth("F43001", "F43003", "2019-03-10", "2018-06-10");
         Ui.Exec("replace into pcu.disability(hn,disabid,disabtype,disabcause,diagcode,date_detect,date_disab,d_update) values('F43002','3100000043002','1','1','H540','2019-03-15','2019-03-15','20190315100000')");
         Fp("F43001", "2019-03-20", "3");
+        Ui.Exec("replace into opd.drug_order_opd(regdate,hn,frequency,codedrug,amount,price) values('2019-03-05','F43001',1,'F43D1',1,100)");
+        Ui.Exec("replace into opd.lab_order_opd(regdate,hn,frequency,codelab,amount,price) values('2019-03-05','F43001',1,'F43L1',1,100)");
+        Ui.Exec("replace into opd.ttm_opdvisit(vid,regdate,hn) values(990001,'2019-03-25','F43002')");
         Ui.Exec("replace into ipd.ipd(an,hn,regdate,frequency,ptclass,dateadm,timesend,datedsc,dsctime,depart,drg,rw,adjrw,dsc_daterecord) values('F43A01','F43002','2019-03-15',1,'A1','2019-03-15','10:30','2019-03-18','11:30','01','10590',1.2345,1.1111,'2019-03-18')");
         foreach (string t in new[] { "person", "address", "newborn", "labor", "women", "disability" })
             Ui.Exec("delete from hdc." + t + " where pid like 'F43%'");
@@ -147,6 +152,8 @@ public class File43Tests
             Assert.Equal(new[] { "F43001" }, Pids(folder, "WOMEN"));
             Assert.Equal(new[] { "F43002" }, Pids(folder, "ADMISSION"));
 
+            Assert.Equal("200.00", Read(folder, "SERVICE").Single(r => r["PID"] == "F43001")["PRICE"]);
+            Assert.Equal(1, Ui.Query("select vid from opd.ttm_opdvisit where vid=990001").Rows.Count);
             Assert.Matches("^20190101[0-9]{6}$", Read(folder, "PERSON").Single(r => r["PID"] == "F43001")["D_UPDATE"]);
             var home = Read(folder, "HOME").Single(r => r["HID"] == "F43H1");
             Assert.Equal(new[] { "10999", "10010000001", "12/3", "02", "01", "01", "10", "20190315100000" },
