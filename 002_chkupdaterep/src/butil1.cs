@@ -2017,7 +2017,7 @@ public class butil1
 
     }
 
-    public string rpad(string istr, string strFill, int iamo)
+    public string lpad(string istr, string strFill, int iamo)
     {
         string iconcat = "", ret = "";
         for (int i = 0; i < iamo; i++) iconcat += strFill;
@@ -2034,7 +2034,7 @@ public class butil1
         return ret;
     }
 
-    public string lpad(string istr, string strFill, int iamo)
+    public string rpad(string istr, string strFill, int iamo)
     {
         string iconcat = "", ret = "";
         for (int i = 0; i < iamo; i++) iconcat += strFill;

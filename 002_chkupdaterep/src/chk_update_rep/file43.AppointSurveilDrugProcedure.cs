@@ -61,9 +61,9 @@ namespace chk_update_rep
                         if (strChkClinic == "0")
                         {
                             if (ds2.Tables["appoint"].Rows[i]["clinic"].ToString() != "")
-                                dr["clinic"] = "0" + new butil1().lpad(ds2.Tables["appoint"].Rows[i]["clinic"].ToString(), "0", 4);
+                                dr["clinic"] = "0" + new butil1().rpad(ds2.Tables["appoint"].Rows[i]["clinic"].ToString(), "0", 4);
                             else
-                                dr["clinic"] = "0" + new butil1().lpad(ds2.Tables["appoint"].Rows[i]["pclinic"].ToString(), "0", 4);
+                                dr["clinic"] = "0" + new butil1().rpad(ds2.Tables["appoint"].Rows[i]["pclinic"].ToString(), "0", 4);
 
                             // When the padded code comes out all zeros, "00100" is used instead.
                             if (dr["clinic"].ToString() == "00000") dr["clinic"] = "00100";
@@ -461,7 +461,7 @@ namespace chk_update_rep
 
                             if (strChkClinic == "0")
                             {
-                                dr["clinic"] = "0" + new butil1().lpad(ds1.Tables["drug"].Rows[i]["clinic"].ToString(), "0", 4);
+                                dr["clinic"] = "0" + new butil1().rpad(ds1.Tables["drug"].Rows[i]["clinic"].ToString(), "0", 4);
                                 if (dr["clinic"].ToString() == "00000") dr["clinic"] = "00100";
                             }
                             else
@@ -656,7 +656,7 @@ namespace chk_update_rep
 
                             if (strChkClinic == "0")
                             {
-                                dr["clinic"] = "0" + new butil1().lpad(ds2.Tables["proced"].Rows[i]["clinic"].ToString(), "0", 4);
+                                dr["clinic"] = "0" + new butil1().rpad(ds2.Tables["proced"].Rows[i]["clinic"].ToString(), "0", 4);
                                 if (dr["clinic"].ToString() == "00000") dr["clinic"] = "00100";
                             }
                             else

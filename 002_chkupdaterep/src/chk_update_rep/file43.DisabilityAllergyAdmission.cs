@@ -278,7 +278,7 @@ namespace chk_update_rep
                         // gives "140700" and an empty time gives "000000"; with dateadm "20240305"
                         // the result is "20240305140700".
                         dr_ins["DATETIME_ADMIT"] = dst.Tables[0].Rows[i]["dateadm"].ToString() + (dst.Tables[0].Rows[i]["timesend"].ToString().Replace(":", "") + "000000").Substring(0, 6).Replace("0000-00-00", "").Replace("-", ""); //H
-                        dr_ins["WARDADMIT"] = new butil1().lpad("1" + dst.Tables[0].Rows[i]["depart"].ToString(), "0", 5); //H
+                        dr_ins["WARDADMIT"] = new butil1().rpad("1" + dst.Tables[0].Rows[i]["depart"].ToString(), "0", 5); //H
                         dr_ins["INSTYPE"] = new butil1().ptClass2stdcode43(dst.Tables[0].Rows[i]["ptclass"].ToString()); //H
                         dr_ins["ADMITWEIGHT"] = new butil1().strtonum(dst.Tables[0].Rows[i]["weight"].ToString()).ToString("0.0"); //H
                         // A zero inpatient weight falls back to the weight from the OPD visit that
@@ -300,7 +300,7 @@ namespace chk_update_rep
                         dr_ins["warning"] = dst.Tables[0].Rows[i]["warning"].ToString(); //H
                         dr_ins["actlos"] = dst.Tables[0].Rows[i]["actlos"].ToString(); //H
                         dr_ins["grouper_version"] = dst.Tables[0].Rows[i]["grouper_version"].ToString(); //H
-                        dr_ins["WARDDISCH"] = new butil1().lpad("1" + dst.Tables[0].Rows[i]["depart"].ToString(), "0", 5); ; //H
+                        dr_ins["WARDDISCH"] = new butil1().rpad("1" + dst.Tables[0].Rows[i]["depart"].ToString(), "0", 5); ; //H
                         double dpr = new butil1().strtonum(dst.Tables[0].Rows[i]["price"].ToString()); //H
                         dr_ins["price"] = dpr.ToString("0.00"); //H
                         // COST is always 70% of price: 1000 gives "700.00". charge_ipd uses the
@@ -447,8 +447,8 @@ namespace chk_update_rep
                                     dr_ins["pid"] = dst.Tables[0].Rows[i]["hn"].ToString();//H
                                     dr_ins["an"] = dst.Tables[0].Rows[i]["an"].ToString();//H
                                     dr_ins["DATETIME_ADMIT"] = dst.Tables[0].Rows[i]["dateadm"].ToString() + (dst.Tables[0].Rows[i]["timesend"].ToString().Replace(":", "") + "000000").Substring(0, 6).Replace("0000-00-00", "").Replace("-", ""); ;//H
-                                    dr_ins["WARDSTAY"] = new butil1().lpad("1" + dst.Tables[0].Rows[i]["depart"].ToString(), "0", 5);//H
-                                    dr_ins["CHARGEITEM"] = new butil1().rpad(t.ToString(), "0", 2);//H
+                                    dr_ins["WARDSTAY"] = new butil1().rpad("1" + dst.Tables[0].Rows[i]["depart"].ToString(), "0", 5);//H
+                                    dr_ins["CHARGEITEM"] = new butil1().lpad(t.ToString(), "0", 2);//H
                                     double dc = new butil1().strtonum(dst.Tables[0].Rows[i]["gr" + t.ToString()].ToString());//H
                                     dr_ins["price"] = dc.ToString("0.00");//H
                                     double dcc = dc - ((dc * 30) / 100);
@@ -542,7 +542,7 @@ namespace chk_update_rep
                         dr_ins["DATETIME_ADMIT"] = dst.Tables[0].Rows[i]["dateadm"].ToString() + (dst.Tables[0].Rows[i]["timesend"].ToString().Replace(":", "") + "000000").Substring(0, 6).Replace("0000-00-00", "").Replace("-", ""); //H
                         dr_ins["DIAGTYPE"] = dst.Tables[0].Rows[i]["dxtype"].ToString();//H
                         dr_ins["provider"] = dst.Tables[0].Rows[i]["provider"].ToString();//H
-                        dr_ins["WARDDIAG"] = new butil1().lpad("1" + dst.Tables[0].Rows[i]["depart"].ToString(), "0", 5);//H
+                        dr_ins["WARDDIAG"] = new butil1().rpad("1" + dst.Tables[0].Rows[i]["depart"].ToString(), "0", 5);//H
                         // d_update is the discharge date at a fixed 12:30:00.
                         dr_ins["d_update"] = dst.Tables[0].Rows[i]["datedsc"].ToString()+"123000";//H
                         try { ds_diagnosis_ipd.Tables[0].Rows.Add(dr_ins); } catch { }

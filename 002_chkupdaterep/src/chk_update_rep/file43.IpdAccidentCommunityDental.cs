@@ -40,7 +40,7 @@ namespace chk_update_rep
 								dr["DATETIME_ADMIT"]=ds_pro.Tables[0].Rows[ii]["dateadm"].ToString()+(ds_pro.Tables["drug_ipd"].Rows[ii]["timesend"].ToString().Replace(":","")+"000000").Substring(0,6).Replace("0000-00-00","").Replace("-","");
 								dr["datestart"]=ds_pro.Tables[0].Rows[ii]["datestart"].ToString().Replace("0000-00-00","").Replace("-","");
 								dr["datefinish"]=ds_pro.Tables[0].Rows[ii]["datefinish"].ToString().Replace("0000-00-00","").Replace("-","");
-								dr["WARDSTAY"]=new butil1().lpad("1"+ds_pro.Tables[0].Rows[ii]["depart"].ToString(),"0",5);
+								dr["WARDSTAY"]=new butil1().rpad("1"+ds_pro.Tables[0].Rows[ii]["depart"].ToString(),"0",5);
 								dr["provider"]=new butil1().user2userid(ds_pro.Tables[0].Rows[ii]["doctor"].ToString());
 								dr["UNIT_PACKING"]=ds_pro.Tables[0].Rows[ii]["model"].ToString();
 								if (ds_pro.Tables[0].Rows[ii]["unit"].ToString()=="")
@@ -160,9 +160,9 @@ namespace chk_update_rep
 						dr["pid"]=ds_pro.Tables[0].Rows[ii]["pid"].ToString();
 						dr["an"]=ds_pro.Tables[0].Rows[ii]["an"].ToString();
 						dr["DATETIME_ADMIT"]=ds_pro.Tables[0].Rows[ii]["dateadm"].ToString()+(ds_pro.Tables["procedure_ipd"].Rows[ii]["timesend"].ToString().Replace(":","")+"000000").Substring(0,6);
-						dr["WARDSTAY"]=new butil1().lpad("1"+ds_pro.Tables[0].Rows[ii]["depart"].ToString(),"0",5);
+						dr["WARDSTAY"]=new butil1().rpad("1"+ds_pro.Tables[0].Rows[ii]["depart"].ToString(),"0",5);
 						dr["PROCEDCODE"]=ds_pro.Tables[0].Rows[ii]["oper"].ToString();						
-						dr["d_update"]=ds_pro.Tables[0].Rows[ii]["dsc_daterecord"].ToString()+new butil1().lpad(ds_pro.Tables[0].Rows[ii]["dsc_timerecord"].ToString().Replace(":",""),"0",6);
+						dr["d_update"]=ds_pro.Tables[0].Rows[ii]["dsc_daterecord"].ToString()+new butil1().rpad(ds_pro.Tables[0].Rows[ii]["dsc_timerecord"].ToString().Replace(":",""),"0",6);
 						dr["TIMESTART"]=ds_pro.Tables[0].Rows[ii]["startdate"].ToString()+ds_pro.Tables[0].Rows[ii]["start_time"].ToString().Replace(":","").Replace("_","");
 						dr["TIMEFINISH"]=ds_pro.Tables[0].Rows[ii]["enddate"].ToString()+ds_pro.Tables[0].Rows[ii]["end_time"].ToString().Replace(":","").Replace("_","");
 						if(new butil1().strtonum(dr["TIMESTART"].ToString())==0)dr["TIMESTART"]=dr["d_update"].ToString();

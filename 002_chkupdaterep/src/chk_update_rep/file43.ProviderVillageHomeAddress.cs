@@ -491,7 +491,7 @@ namespace chk_update_rep
                                 newrow["DATE_SERV"] = ds.Tables[0].Rows[i]["s_regdate"].ToString().Replace("0000-00-00", "").Replace("-", ""); ;
                                 if (strChkClinic == "0")
                                 {
-                                    newrow["clinic"] = "0" + new butil1().lpad(ds.Tables[0].Rows[i]["clinic"].ToString(), "0", 4);
+                                    newrow["clinic"] = "0" + new butil1().rpad(ds.Tables[0].Rows[i]["clinic"].ToString(), "0", 4);
                                     if (newrow["clinic"].ToString() == "00000") newrow["clinic"] = "00100";
                                 }
                                 else if (strChkClinic == "1")

@@ -354,9 +354,9 @@ namespace chk_update_rep
                         }
                         try
                         {
-                            // The religion code goes through strtonum and rpad to two characters,
+                            // The religion code goes through strtonum and lpad to two characters,
                             // and "00" becomes "99".
-                            dr["religion"] = new butil1().rpad(new butil1().strtonum(dt.Tables["person"].Rows[i]["religion"].ToString()).ToString(), "0", 2);
+                            dr["religion"] = new butil1().lpad(new butil1().strtonum(dt.Tables["person"].Rows[i]["religion"].ToString()).ToString(), "0", 2);
                             if (dr["religion"].ToString() == "00") dr["religion"] = "99";
                         }
                         catch
@@ -364,7 +364,7 @@ namespace chk_update_rep
                         }
                         try
                         {
-                            dr["education"] = new butil1().rpad(dt.Tables["person"].Rows[i]["edu"].ToString(), "0", 2);
+                            dr["education"] = new butil1().lpad(dt.Tables["person"].Rows[i]["edu"].ToString(), "0", 2);
                         }
                         catch
                         {

@@ -396,7 +396,7 @@ namespace chk_update_rep
                             dr["d_update"] = d.Tables["diagnosis_opd"].Rows[j]["a_regdate"].ToString() + d.Tables["diagnosis_opd"].Rows[j]["timereg"].ToString().Replace(":", "") + "00";
                             if (strChkClinic == "0")
                             {
-                                dr["clinic"] = "0" + new butil1().lpad(d.Tables["diagnosis_opd"].Rows[j]["clinic"].ToString(), "0", 4);
+                                dr["clinic"] = "0" + new butil1().rpad(d.Tables["diagnosis_opd"].Rows[j]["clinic"].ToString(), "0", 4);
                                 if (dr["clinic"].ToString() == "00000") dr["clinic"] = "00100";
                             }
                             else if (strChkClinic == "1")

@@ -405,37 +405,37 @@ namespace chk_update_rep
                 // Only the first character of nhso_group decides the code. 1-9 map to '01'-'09'
                 // and A-G map to '10'-'16', so "A3" gives '10' and "7" gives '07'. Any other first
                 // character, including '0', leaves the row as it is.
-                if (new butil1().rpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "1")
+                if (new butil1().lpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "1")
                     new bsql().mycmdhimpro("update hos.pricegroup set grhos='01' where code='" + MySqlHelper.EscapeString(ds2.Tables[0].Rows[i2]["code"].ToString()) + "' and grhos='' ");
-                if (new butil1().rpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "2")
+                if (new butil1().lpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "2")
                     new bsql().mycmdhimpro("update hos.pricegroup set grhos='02' where code='" + MySqlHelper.EscapeString(ds2.Tables[0].Rows[i2]["code"].ToString()) + "' and grhos='' ");
-                if (new butil1().rpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "3")
+                if (new butil1().lpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "3")
                     new bsql().mycmdhimpro("update hos.pricegroup set grhos='03' where code='" + MySqlHelper.EscapeString(ds2.Tables[0].Rows[i2]["code"].ToString()) + "' and grhos='' ");
-                if (new butil1().rpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "4")
+                if (new butil1().lpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "4")
                     new bsql().mycmdhimpro("update hos.pricegroup set grhos='04' where code='" + MySqlHelper.EscapeString(ds2.Tables[0].Rows[i2]["code"].ToString()) + "' and grhos='' ");
-                if (new butil1().rpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "5")
+                if (new butil1().lpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "5")
                     new bsql().mycmdhimpro("update hos.pricegroup set grhos='05' where code='" + MySqlHelper.EscapeString(ds2.Tables[0].Rows[i2]["code"].ToString()) + "' and grhos='' ");
-                if (new butil1().rpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "6")
+                if (new butil1().lpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "6")
                     new bsql().mycmdhimpro("update hos.pricegroup set grhos='06' where code='" + MySqlHelper.EscapeString(ds2.Tables[0].Rows[i2]["code"].ToString()) + "' and grhos='' ");
-                if (new butil1().rpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "7")
+                if (new butil1().lpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "7")
                     new bsql().mycmdhimpro("update hos.pricegroup set grhos='07' where code='" + MySqlHelper.EscapeString(ds2.Tables[0].Rows[i2]["code"].ToString()) + "' and grhos='' ");
-                if (new butil1().rpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "8")
+                if (new butil1().lpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "8")
                     new bsql().mycmdhimpro("update hos.pricegroup set grhos='08' where code='" + MySqlHelper.EscapeString(ds2.Tables[0].Rows[i2]["code"].ToString()) + "' and grhos='' ");
-                if (new butil1().rpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "9")
+                if (new butil1().lpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "9")
                     new bsql().mycmdhimpro("update hos.pricegroup set grhos='09' where code='" + MySqlHelper.EscapeString(ds2.Tables[0].Rows[i2]["code"].ToString()) + "' and grhos='' ");
-                if (new butil1().rpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "A")
+                if (new butil1().lpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "A")
                     new bsql().mycmdhimpro("update hos.pricegroup set grhos='10' where code='" + MySqlHelper.EscapeString(ds2.Tables[0].Rows[i2]["code"].ToString()) + "' and grhos='' ");
-                if (new butil1().rpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "B")
+                if (new butil1().lpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "B")
                     new bsql().mycmdhimpro("update hos.pricegroup set grhos='11' where code='" + MySqlHelper.EscapeString(ds2.Tables[0].Rows[i2]["code"].ToString()) + "' and grhos='' ");
-                if (new butil1().rpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "C")
+                if (new butil1().lpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "C")
                     new bsql().mycmdhimpro("update hos.pricegroup set grhos='12' where code='" + MySqlHelper.EscapeString(ds2.Tables[0].Rows[i2]["code"].ToString()) + "' and grhos='' ");
-                if (new butil1().rpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "D")
+                if (new butil1().lpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "D")
                     new bsql().mycmdhimpro("update hos.pricegroup set grhos='13' where code='" + MySqlHelper.EscapeString(ds2.Tables[0].Rows[i2]["code"].ToString()) + "' and grhos='' ");
-                if (new butil1().rpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "E")
+                if (new butil1().lpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "E")
                     new bsql().mycmdhimpro("update hos.pricegroup set grhos='14' where code='" + MySqlHelper.EscapeString(ds2.Tables[0].Rows[i2]["code"].ToString()) + "' and grhos='' ");
-                if (new butil1().rpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "F")
+                if (new butil1().lpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "F")
                     new bsql().mycmdhimpro("update hos.pricegroup set grhos='15' where code='" + MySqlHelper.EscapeString(ds2.Tables[0].Rows[i2]["code"].ToString()) + "' and grhos='' ");
-                if (new butil1().rpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "G")
+                if (new butil1().lpad(ds2.Tables[0].Rows[i2]["nhso_group"].ToString(), "0", 2).Substring(0, 1) == "G")
                     new bsql().mycmdhimpro("update hos.pricegroup set grhos='16' where code='" + MySqlHelper.EscapeString(ds2.Tables[0].Rows[i2]["code"].ToString()) + "' and grhos='' ");
             }
             // Errors are ignored so this can run on every load once the column exists.
