@@ -27,10 +27,11 @@ public class File43Tests
     /// <summary>Removes the rows of these tests, so each test sees only its own.</summary>
     static void Clear()
     {
-        foreach (string t in new[] { "pt.pt", "opd.opd", "opd.odiag", "opd.anc", "opd.pp", "pcu.fp", "pcu.disability", "ipd.ipd", "opd.drug_order_opd", "opd.lab_order_opd", "opd.ttm_opdvisit" })
+        foreach (string t in new[] { "pt.pt", "opd.opd", "opd.odiag", "opd.anc", "opd.pp", "pcu.fp", "pcu.disability", "ipd.ipd", "opd.drug_order_opd", "opd.lab_order_opd", "opd.ttm_opdvisit", "opd.result_lab_opd", "ipd_cost.cost", "pt.ptdead" })
             Ui.Exec("delete from " + t + " where hn like 'F43%'");
         Ui.Exec("delete from pcu.person where p_code like 'F43%'");
         Ui.Exec("delete from pcu.house where h_code like 'F43%'");
+        Ui.Exec("delete from populace.persondata where pid like '3100000043%'");
     }
 
     static void Person(string hn, string sex, string dob)
@@ -107,10 +108,10 @@ public class File43Tests
 
     /// <summary>
     /// A month with persons, visits with a diagnosis, a house, a birth with its anc, a disability, a
-    /// family-planning record and an admission: every file is written with those rows, the zip
-    /// holds them, and with "send to HDC" the rows are in the hdc tables. A visit's drug and lab
-    /// orders of the same sum both count in its PRICE, and a traditional-medicine visit with no
-    /// visit queue to move to is kept.
+    /// family-planning record, an admission with its costs, an HCT lab, a death and a card: every
+    /// file is written with those rows, the zip holds them, and with "send to HDC" the rows are in
+    /// the hdc tables. A visit's drug and lab orders of the same sum both count in its PRICE, and a
+    /// traditional-medicine visit with no visit queue to move to is kept.
     /// </summary>
     [Fact]
     public void ExportOfAMonthWritesEveryFileTheZipAndTheHdcRows()
@@ -129,6 +130,10 @@ public class File43Tests
         Ui.Exec("replace into opd.lab_order_opd(regdate,hn,frequency,codelab,amount,price) values('2019-03-05','F43001',1,'F43L1',1,100)");
         Ui.Exec("replace into opd.ttm_opdvisit(vid,regdate,hn) values(990001,'2019-03-25','F43002')");
         Ui.Exec("replace into ipd.ipd(an,hn,regdate,frequency,ptclass,dateadm,timesend,datedsc,dsctime,depart,drg,rw,adjrw,dsc_daterecord) values('F43A01','F43002','2019-03-15',1,'A1','2019-03-15','10:30','2019-03-18','11:30','01','10590',1.2345,1.1111,'2019-03-18')");
+        Ui.Exec("replace into ipd_cost.cost(an,hn,gr1,gr3,daterec) values('F43A01','F43002',150.00,80.50,'2019-03-18')");
+        Ui.Exec("replace into opd.result_lab_opd(regdate,hn,frequency,labcode,labname,result_lab) values('2019-03-03','F43001',1,'F43HCT','HCT','36.5')");
+        Ui.Exec("replace into pt.ptdead(hn,regdate,date_dead,icd10,cause) values('F43002','2019-03-20','2019-03-19','I219','010')");
+        Ui.Exec("replace into populace.persondata(pid,datatype,pttype,hospmain,hospsub,cardid,updata) values('3100000043001','UCS','89','10999','10999','C43001',curdate())");
         foreach (string t in new[] { "person", "address", "newborn", "labor", "women", "disability" })
             Ui.Exec("delete from hdc." + t + " where pid like 'F43%'");
         Ui.Exec("delete from hdc.home where hid like 'F43%'");
@@ -169,6 +174,12 @@ public class File43Tests
                 new[] { "GRAVIDA", "LMP", "EDC", "BDATE", "LBORN", "SBORN", "CID" }.Select(c => labor[c]));
             var women = Read(folder, "WOMEN").Single(r => r["PID"] == "F43001");
             Assert.Equal(new[] { "10999", "3", "20190320120000", "3100000043001" }, new[] { "HOSPCODE", "FPTYPE", "D_UPDATE", "CID" }.Select(c => women[c]));
+            var prenatal = Read(folder, "PRENATAL").Single(r => r["PID"] == "F43001");
+            Assert.Equal(new[] { "20190303", "36" }, new[] { "DATE_HCT", "HCT_RESULT" }.Select(c => prenatal[c]));
+            Assert.Equal(new[] { "01|150.00", "03|80.50" }, Read(folder, "CHARGE_IPD").Where(r => r["AN"] == "F43A01").Select(r => r["CHARGEITEM"] + "|" + r["PRICE"]).OrderBy(x => x));
+            Assert.Equal("3100000043002", Read(folder, "DEATH").Single(r => r["PID"] == "F43002")["CID"]);
+            Assert.Equal("3100000043001", Read(folder, "FP").Single(r => r["PID"] == "F43001")["CID"]);
+            Assert.Matches("^20[0-9]{6}000000$", Read(folder, "CARD").Single(r => r["PID"] == "F43001")["D_UPDATE"]);
 
             using (ZipFile zip = new ZipFile(folder + ".zip"))
                 Assert.Equal(Files.Select(x => Path.GetFileName(folder) + "/" + x + ".txt").OrderBy(x => x), zip.Cast<ZipEntry>().Select(e => e.Name).OrderBy(x => x));

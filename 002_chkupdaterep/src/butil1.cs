@@ -954,6 +954,7 @@ public class butil1
             returnstr = "0";
         }
 
+        returnstr = returnstr.Split('.')[0];
         if (int.TryParse(returnstr, out valid))
             return valid;
         else

@@ -322,7 +322,7 @@ CREATE TABLE IF NOT EXISTS populace.persondata (
   hospsub varchar(5),
   cardid varchar(20),
   province varchar(4),
-  updata datetime,
+  updata date,
   PRIMARY KEY (pid)
 );
 

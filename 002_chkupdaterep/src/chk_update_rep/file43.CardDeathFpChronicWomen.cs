@@ -342,6 +342,7 @@ namespace chk_update_rep
                         DataRow newrow = ds_death.Tables["death"].NewRow();
                         newrow["hospcode"] = strPcuCode;
                         newrow["pid"] = dt1.Tables["death"].Rows[i]["hn"].ToString();
+                        newrow["cid"] = dt1.Tables["death"].Rows[i]["cid"].ToString().Replace("_", "").Replace("-", "").Replace(" ", "");
 
                         newrow["d_update"] = dt1.Tables["death"].Rows[i]["d_update"].ToString();
                         newrow["ddeath"] = dt1.Tables["death"].Rows[i]["a_deaddate"].ToString();
@@ -445,6 +446,7 @@ namespace chk_update_rep
                         DataRow newrow = ds_fp.Tables["fp"].NewRow();
                         newrow["hospcode"] = strPcuCode;
                         newrow["pid"] = dt1.Tables["fp"].Rows[i]["hn"].ToString();
+                        newrow["cid"] = dt1.Tables["fp"].Rows[i]["cardid"].ToString().Replace("_", "").Replace("-", "").Replace(" ", "");
                         newrow["date_serv"] = dt1.Tables["fp"].Rows[i]["a_regdate"].ToString().Replace("-", "").Substring(0, 8).Replace("0000-00-00", "").Replace("-", "");
                         newrow["seq"] = dt1.Tables["fp"].Rows[i]["seq"].ToString();
                         newrow["fptype"] = new butil1().strtoint(dt1.Tables["fp"].Rows[i]["fptype"].ToString());

@@ -1079,12 +1079,12 @@ namespace chk_update_rep
             // found.
             string ss = "select hn,gravida,concat(year(lmp),date_format(lmp,'%m%d')) lmp,concat(year(edc),date_format(edc,'%m%d')) edc,'9' as VDRL_RS,'9' as HB_RESULT,'9' as HIV_RESULT,' ' as DATE_HCT,' ' as HCT_RESULT,'9' as THALASSEMIA,concat(year(regdate),date_format(regdate,'%m%d%H%i%S')) as D_UPDATE ";
             // hct_1 packs the lab date and result as "regdate|result" so a single scalar subquery
-            // can return both. The lab must fall between lmp and edc for the same hn, and LIMIT 1
-            // keeps the subquery to one value.
-            ss += ",(select concat(cast(regdate as char),'|',result_lab) from opd.result_lab_opd where regdate between lmp and edc and hn=anc.hn " + plus + "   union select concat(cast(regdate as char),'|',result_lab) from pcu.result_lab_pcu where regdate between lmp and edc and hn=anc.hn " + plus + "   order by regdate desc limit 1) as hct_1 ";
+            // can return both. The lab must fall between lmp and edc for the same hn. A UNION is
+            // ordered by its own column, which begins with the date, and LIMIT 1 keeps the latest.
+            ss += ",(select concat(cast(regdate as char),'|',result_lab) from opd.result_lab_opd where regdate between lmp and edc and hn=anc.hn " + plus + "   union select concat(cast(regdate as char),'|',result_lab) from pcu.result_lab_pcu where regdate between lmp and edc and hn=anc.hn " + plus + "   order by 1 desc limit 1) as hct_1 ";
             ss += "from opd.anc  where regdate between '" + strDate1 + "' and '" + strDate2 + "' union ";
             ss += " select hn,gravida,concat(year(lmp),date_format(lmp,'%m%d')) lmp,concat(year(edc),date_format(edc,'%m%d')) edc,'9' as VDRL_RS,'9' as HB_RESULT,'9' as HIV_RESULT,' ' as DATE_HCT,' ' as HCT_RESULT,'9' as THALASSEMIA,concat(year(regdate),date_format(regdate,'%m%d%H%i%S')) as D_UPDATE ";
-            ss += ",(select concat(cast(regdate as char),'|',result_lab) from opd.result_lab_opd where regdate between lmp and edc and hn=anc.hn " + plus + "   union select concat(cast(regdate as char),'|',result_lab) from pcu.result_lab_pcu where regdate between lmp and edc and hn=anc.hn " + plus + "   order by regdate desc limit 1) as hct_1 ";
+            ss += ",(select concat(cast(regdate as char),'|',result_lab) from opd.result_lab_opd where regdate between lmp and edc and hn=anc.hn " + plus + "   union select concat(cast(regdate as char),'|',result_lab) from pcu.result_lab_pcu where regdate between lmp and edc and hn=anc.hn " + plus + "   order by 1 desc limit 1) as hct_1 ";
             // GROUP BY hn belongs to the pcu.anc half alone, giving one row per hn there. The
             // trailing ORDER BY hn applies to the whole UNION result, and the UNION itself removes
             // rows repeated in both halves.
