@@ -32,6 +32,7 @@ public class File43Tests
         Ui.Exec("delete from pcu.person where p_code like 'F43%'");
         Ui.Exec("delete from pcu.house where h_code like 'F43%'");
         Ui.Exec("delete from populace.persondata where pid like '3100000043%'");
+        Ui.Exec("delete from opd.ttm_opddiag where useroper='F43DOC'");
     }
 
     static void Person(string hn, string sex, string dob)
@@ -110,8 +111,9 @@ public class File43Tests
     /// A month with persons, visits with a diagnosis, a house, a birth with its anc, a disability, a
     /// family-planning record, an admission with its costs, an HCT lab, a death and a card: every
     /// file is written with those rows, the zip holds them, and with "send to HDC" the rows are in
-    /// the hdc tables. A visit's drug and lab orders of the same sum both count in its PRICE, and a
-    /// traditional-medicine visit with no visit queue to move to is kept.
+    /// the hdc tables. A visit's drug and lab orders of the same sum both count in its PRICE, a
+    /// traditional-medicine visit with no visit queue to move to is kept, an appointment made on a
+    /// day of two visits is written once per visit, and a traditional-medicine procedure names its doctor.
     /// </summary>
     [Fact]
     public void ExportOfAMonthWritesEveryFileTheZipAndTheHdcRows()
@@ -129,6 +131,11 @@ public class File43Tests
         Ui.Exec("replace into opd.drug_order_opd(regdate,hn,frequency,codedrug,amount,price) values('2019-03-05','F43001',1,'F43D1',1,100)");
         Ui.Exec("replace into opd.lab_order_opd(regdate,hn,frequency,codelab,amount,price) values('2019-03-05','F43001',1,'F43L1',1,100)");
         Ui.Exec("replace into opd.ttm_opdvisit(vid,regdate,hn) values(990001,'2019-03-25','F43002')");
+        Ui.Exec("replace into opd.opd(regdate,hn,frequency,ptclass,clinic,timereg) values('2019-03-15','F43002',2,'A1','02','13:00:00')");
+        Ui.Exec("replace into pt.ptappoint(hn,regdate,appointdate) values('F43002','2019-03-15','2019-04-15')");
+        Ui.Exec("replace into hosdata.user(userlogin,username,userid) values('F43DOC','F43DOC',4301)");
+        Ui.Exec("replace into opd.ttm_opdvisit(vid,regdate,hn) values(990002,'2019-03-15','F43002')");
+        Ui.Exec("replace into opd.ttm_opddiag(vid,position,ttmoper,useroper) values(990002,'1','F43T1','F43DOC')");
         Ui.Exec("replace into ipd.ipd(an,hn,regdate,frequency,ptclass,dateadm,timesend,datedsc,dsctime,depart,drg,rw,adjrw,dsc_daterecord) values('F43A01','F43002','2019-03-15',1,'A1','2019-03-15','10:30','2019-03-18','11:30','01','10590',1.2345,1.1111,'2019-03-18')");
         Ui.Exec("replace into ipd_cost.cost(an,hn,gr1,gr3,daterec) values('F43A01','F43002',150.00,80.50,'2019-03-18')");
         Ui.Exec("replace into opd.result_lab_opd(regdate,hn,frequency,labcode,labname,result_lab) values('2019-03-03','F43001',1,'F43HCT','HCT','36.5')");
@@ -145,7 +152,7 @@ public class File43Tests
             Assert.Equal(Files.OrderBy(x => x), Directory.GetFiles(folder).Select(Path.GetFileNameWithoutExtension).OrderBy(x => x));
             // "all the population" is ticked by default, so PERSON also holds the persons of other tests
             Assert.Superset(new HashSet<string> { "F43001", "F43002", "F43003" }, new HashSet<string>(Pids(folder, "PERSON")));
-            Assert.Equal(new[] { "F43001", "F43002" }, Pids(folder, "SERVICE"));
+            Assert.Equal(new[] { "F43001", "F43002", "F43002" }, Pids(folder, "SERVICE"));
             Assert.Equal(new[] { "F43001", "F43002" }, Pids(folder, "DIAGNOSIS_OPD"));
             Assert.Equal(new[] { "F43001", "F43002" }, Pids(folder, "ADDRESS"));
             Assert.Equal(new[] { "F43H1" }, Pids(folder, "HOME", "HID"));
@@ -159,6 +166,10 @@ public class File43Tests
 
             Assert.Equal("200.00", Read(folder, "SERVICE").Single(r => r["PID"] == "F43001")["PRICE"]);
             Assert.Equal(1, Ui.Query("select vid from opd.ttm_opdvisit where vid=990001").Rows.Count);
+            // one appointment row per visit of its day, each with that visit's clinic
+            Assert.Equal(new[] { "00100", "00200" }, Read(folder, "APPOINTMENT").Where(r => r["PID"] == "F43002").Select(r => r["CLINIC"]).OrderBy(x => x));
+            // a traditional-medicine procedure takes its provider from the doctor who did it
+            Assert.Equal("4301", Read(folder, "PROCEDURE_OPD").Single(r => r["PID"] == "F43002")["PROVIDER"]);
             Assert.Matches("^20190101[0-9]{6}$", Read(folder, "PERSON").Single(r => r["PID"] == "F43001")["D_UPDATE"]);
             var home = Read(folder, "HOME").Single(r => r["HID"] == "F43H1");
             Assert.Equal(new[] { "10999", "10010000001", "12/3", "02", "01", "01", "10", "20190315100000" },

@@ -63,13 +63,11 @@ namespace chk_update_rep
                 try
                 {
                     File.Copy(path_1, path_rep);
+                    //lo eliminamos, solo si la copia salio bien
+                    if (File.Exists(path_1)) File.Delete(path_1);
                 }
                 catch
                 { }
-
-
-                //lo eliminamos
-                if (File.Exists(path_1)) File.Delete(path_1);
             }
             catch { }
         }

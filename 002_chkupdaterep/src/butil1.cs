@@ -369,6 +369,11 @@ public class butil1
             LocalCommand.Dispose();
             LocalCommand = null;
         }
+        else
+        {
+            ConnectionHOSPITALTEMP.Close();
+            return "";
+        }
         return tohn(newhn.ToString());
 
     }
@@ -442,11 +447,11 @@ public class butil1
 
             MySqlCommand LocalCommand = new MySqlCommand();
             LocalCommand.CommandType = CommandType.Text;
-            LocalCommand.CommandText = "select release_lock('" + sqlesc(lockname) + "') ire";
+            LocalCommand.CommandText = "replace into pcu.pqueue(pcucode,regdate,hn,frequency,queue) values('" + sqlesc(ipcucode) + "','" + sqlesc(imysqldate) + "','" + sqlesc(ihn) + "','" + sqlesc(ifre) + "'," + newhn.ToString() + ")";
             LocalCommand.Connection = ConnectionHOSPITALTEMP;
             LocalCommand.ExecuteNonQuery();
 
-            LocalCommand.CommandText = "replace into pcu.pqueue(pcucode,regdate,hn,frequency,queue) values('" + sqlesc(ipcucode) + "','" + sqlesc(imysqldate) + "','" + sqlesc(ihn) + "','" + sqlesc(ifre) + "'," + newhn.ToString() + ")";
+            LocalCommand.CommandText = "select release_lock('" + sqlesc(lockname) + "') ire";
             LocalCommand.Connection = ConnectionHOSPITALTEMP;
             LocalCommand.ExecuteNonQuery();
 
@@ -463,6 +468,11 @@ public class butil1
             mysql2 = null;
             LocalCommand.Dispose();
             LocalCommand = null;
+        }
+        else
+        {
+            ConnectionHOSPITALTEMP.Close();
+            return "";
         }
         return newhn.ToString();
 
@@ -1117,7 +1127,7 @@ public class butil1
         xvd = Datevisit.Day;
         if (xvd >= xfd)
         {
-            xYyear = xvd - xfd; //29 - 27 = xYyear
+            xDday = xvd - xfd; //29 - 27 = xDday
         }
         else
         {
@@ -2383,6 +2393,7 @@ public class butil1
                 obuffer = new byte[ostream.Length];
                 ostream.Read(obuffer, 0, obuffer.Length);
                 oZipStream.Write(obuffer, 0, obuffer.Length);
+                ostream.Close();
             }
         }
         oZipStream.Finish();
@@ -2468,6 +2479,7 @@ public class butil1
                         {
                             fullPath = outputPath + "/" + ent.Name.Replace("\\", "/");
                         }
+                        if (!datacenter.IsInsideFolder(outputPath, fullPath)) continue;
 
                         string ofullPath = Path.GetDirectoryName(fullPath);
                         if (new datacenter().GetLinux())

@@ -1772,7 +1772,7 @@ class datacenter
         return returnValue;
     }
 
-    private static bool IsInsideFolder(string baseFolder, string target)
+    internal static bool IsInsideFolder(string baseFolder, string target)
     {
         string root = Path.GetFullPath(baseFolder + "/");
         string full = Path.GetFullPath(target);

@@ -25,7 +25,7 @@ namespace chk_update_rep
             strSql2 += "   from pt.ptappoint a " +
                                 " left join pcu.pcu_seq b using(regdate,hn) " +
                                 " left join pt.pt c on a.hn=c.hn " +
-                                " left join opd.opd d on a.regdate=d.regdate and a.hn=d.hn and d.frequency=d.frequency " +
+                                " left join opd.opd d on a.regdate=d.regdate and a.hn=d.hn and b.frequency=d.frequency " +
                                 " left join pcu.pcu p on a.regdate=p.regdate and a.hn=p.hn and d.frequency=p.frequency ";
             strSql2 += " where a.regdate between '" + strDate1 + "' and '" + strDate2 + "' ";
             new datacenter().CreateTextFile("1appoint.txt", strSql2,"",true);
@@ -588,10 +588,9 @@ namespace chk_update_rep
         {
 
             string strSql2;
-            // In the two ttm parts, optype is always '2' and officer is twenty spaces. Twenty
-            // spaces is not "", so these rows take the officer branch for provider and not the
-            // doctor lookup. Their a_regdate is built here as year plus month and day, eight
-            // digits with no dashes.
+            // In the two ttm parts, optype is always '2' and officer is twenty spaces, which
+            // trims to "", so these rows take the doctor lookup for provider. Their a_regdate is
+            // built here as year plus month and day, eight digits with no dashes.
             strSql2 = "  select b.pcucode,b.regdate,b.hn,b.frequency,a.position listoper,'2' optype,a.ttmoper oper,'' descrip,c.cardid,d.clinic,a.vid seq,space(20) as officer, " +
                 " cast(concat(left(b.regdate,4),DATE_FORMAT(b.regdate, '%m%d')) as char) a_regdate,c.p_code,f.pid ucid,f.pid ucid2,a.useroper doctor " +
               " from opd.ttm_opddiag a " +
@@ -682,7 +681,7 @@ namespace chk_update_rep
                                 }
                             }
 
-                            if (ds2.Tables["proced"].Rows[i]["officer"].ToString() == "")
+                            if (ds2.Tables["proced"].Rows[i]["officer"].ToString().Trim() == "")
                             {
                                 try
                                 {

@@ -12,6 +12,9 @@ namespace chk_update_rep
 {
     public partial class file43 : System.Windows.Forms.Form
     {
+        /// <summary>The files whose write failed on the current tick.</summary>
+        string strWriteErr = "";
+
         /// <summary>
         /// Runs on every tick of timer_chkFinish. Each tick re-reads every category's status box,
         /// writes out whichever categories are marked finished, and then checks whether the whole
@@ -77,9 +80,11 @@ namespace chk_update_rep
 
             // Every category below follows the same pattern: when the flag is set, write its first
             // or named DataTable to strDataPath plus the separator plus a fixed file name, inside
-            // a try with an empty catch. Any exception, such as Tables[0] on a DataSet with no
-            // tables, skips that file silently and moves on to the next category. The completion
-            // check further down never looks at whether a write succeeded.
+            // a try. A written DataSet is set to null, so the Dispose after it and every later
+            // tick throw and are passed over. Any other exception, such as Tables[0] on a DataSet
+            // with no tables, leaves the DataSet as it is and adds the file to strWriteErr, which
+            // the finish step shows in place of its success message.
+            strWriteErr = "";
             if (isCHARGE_OPD)
             {
                 try
@@ -87,7 +92,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_charge_opd.Tables[0], strDataPath + bglobal.PathDash + "CHARGE_OPD.txt");
                     ds_charge_opd = null; ds_charge_opd.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_charge_opd != null) strWriteErr += "CHARGE_OPD.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isVILLAGE)
             {
@@ -96,7 +101,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_village.Tables[0], strDataPath + bglobal.PathDash + "VILLAGE.txt");
                     ds_village = null; ds_village.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_village != null) strWriteErr += "VILLAGE.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isPROVIDER)
             {
@@ -105,7 +110,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_provider.Tables[0], strDataPath + bglobal.PathDash + "PROVIDER.txt");
                     ds_provider = null; ds_provider.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_provider != null) strWriteErr += "PROVIDER.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isPRENATAL)
             {
@@ -114,7 +119,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_prenatal.Tables[0], strDataPath + bglobal.PathDash + "PRENATAL.txt");
                     ds_prenatal = null; ds_prenatal.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_prenatal != null) strWriteErr += "PRENATAL.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isREHABIL)
             {
@@ -123,7 +128,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_rehabilitation.Tables[0], strDataPath + bglobal.PathDash + "REHABILITATION.txt");
                     ds_rehabilitation = null; ds_rehabilitation.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_rehabilitation != null) strWriteErr += "REHABILITATION.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isSPECIALPP)
             {
@@ -132,7 +137,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_specialpp.Tables[0], strDataPath + bglobal.PathDash + "SPECIALPP.txt");
                     ds_specialpp = null; ds_specialpp.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_specialpp != null) strWriteErr += "SPECIALPP.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isREFER_RESULT)
             {
@@ -141,7 +146,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_refer_result.Tables[0], strDataPath + bglobal.PathDash + "REFER_RESULT.txt");
                     ds_refer_result = null; ds_refer_result.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_refer_result != null) strWriteErr += "REFER_RESULT.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isREFER_HISTORY)
             {
@@ -150,7 +155,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_refer_history.Tables[0], strDataPath + bglobal.PathDash + "REFER_HISTORY.txt");
                     ds_refer_history = null; ds_refer_history.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_refer_history != null) strWriteErr += "REFER_HISTORY.txt: " + ex.Message + Environment.NewLine; }
             }
 
             if (isPROCEDURE_REFER)
@@ -160,7 +165,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_procedure_refer.Tables[0], strDataPath + bglobal.PathDash + "PROCEDURE_REFER.txt");
                     ds_procedure_refer = null; ds_procedure_refer.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_procedure_refer != null) strWriteErr += "PROCEDURE_REFER.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isINVESTIGATION_REFER)
             {
@@ -169,7 +174,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_investigation_refer.Tables[0], strDataPath + bglobal.PathDash + "INVESTIGATION_REFER.txt");
                     ds_investigation_refer = null; ds_investigation_refer.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_investigation_refer != null) strWriteErr += "INVESTIGATION_REFER.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isDRUG_REFER)
             {
@@ -178,7 +183,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_drug_refer.Tables[0], strDataPath + bglobal.PathDash + "DRUG_REFER.txt");
                     ds_drug_refer = null; ds_drug_refer.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_drug_refer != null) strWriteErr += "DRUG_REFER.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isCLINICAL_REFER)
             {
@@ -189,7 +194,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_clinical_refer.Tables[0], strDataPath + bglobal.PathDash + "clinical_refer.txt");
                     ds_clinical_refer = null; ds_clinical_refer.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_clinical_refer != null) strWriteErr += "clinical_refer.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isCARE_REFER)
             {
@@ -198,7 +203,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_care_refer.Tables[0], strDataPath + bglobal.PathDash + "CARE_REFER.txt");
                     ds_care_refer = null; ds_care_refer.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_care_refer != null) strWriteErr += "CARE_REFER.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isICF)
             {
@@ -207,7 +212,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_icf.Tables[0], strDataPath + bglobal.PathDash + "ICF.txt");
                     ds_icf = null; ds_icf.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_icf != null) strWriteErr += "ICF.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isFUNCTIONAL)
             {
@@ -216,7 +221,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_functional.Tables[0], strDataPath + bglobal.PathDash + "FUNCTIONAL.txt");
                     ds_functional = null; ds_functional.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_functional != null) strWriteErr += "FUNCTIONAL.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isDENTAL)
             {
@@ -225,7 +230,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_dental.Tables[0], strDataPath + bglobal.PathDash + "DENTAL.txt");
                     ds_dental = null; ds_dental.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_dental != null) strWriteErr += "DENTAL.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isACTIVITY)
             {
@@ -234,7 +239,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_community_activity.Tables[0], strDataPath + bglobal.PathDash + "COMMUNITY_ACTIVITY.txt");
                     ds_community_activity = null; ds_community_activity.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_community_activity != null) strWriteErr += "COMMUNITY_ACTIVITY.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isSERVICE_C)
             {
@@ -243,7 +248,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_community_service.Tables[0], strDataPath + bglobal.PathDash + "COMMUNITY_SERVICE.txt");
                     ds_community_service = null; ds_community_service.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_community_service != null) strWriteErr += "COMMUNITY_SERVICE.txt: " + ex.Message + Environment.NewLine; }
             }
             // ACCIDENT is written when its flag is set but is not part of the completion condition
             // below, so it cannot hold back the finish step.
@@ -254,7 +259,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_accident.Tables[0], strDataPath + bglobal.PathDash + "ACCIDENT.txt");
                     ds_accident = null; ds_accident.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_accident != null) strWriteErr += "ACCIDENT.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isPROCEDURE_IPD)
             {
@@ -263,7 +268,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_procedure_ipd.Tables[0], strDataPath + bglobal.PathDash + "PROCEDURE_IPD.txt");
                     ds_procedure_ipd = null; ds_procedure_ipd.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_procedure_ipd != null) strWriteErr += "PROCEDURE_IPD.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isDRUG_IPD)
             {
@@ -272,7 +277,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_drug_ipd.Tables[0], strDataPath + bglobal.PathDash + "DRUG_IPD.txt");
                     ds_drug_ipd = null; ds_drug_ipd.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_drug_ipd != null) strWriteErr += "DRUG_IPD.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isDIAGNOSIS_IPD)
             {
@@ -281,7 +286,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_diagnosis_ipd.Tables[0], strDataPath + bglobal.PathDash + "DIAGNOSIS_IPD.txt");
                     ds_diagnosis_ipd = null; ds_diagnosis_ipd.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_diagnosis_ipd != null) strWriteErr += "DIAGNOSIS_IPD.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isCHARGE_IPD)
             {
@@ -290,7 +295,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_charge_ipd.Tables[0], strDataPath + bglobal.PathDash + "CHARGE_IPD.txt");
                     ds_charge_ipd = null; ds_charge_ipd.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_charge_ipd != null) strWriteErr += "CHARGE_IPD.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isADMISSION)
             {
@@ -299,7 +304,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_admission.Tables[0], strDataPath + bglobal.PathDash + "ADMISSION.txt");
                     ds_admission = null; ds_admission.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_admission != null) strWriteErr += "ADMISSION.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isDRUGALLEGY)
             {
@@ -308,7 +313,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_drugallergy.Tables[0], strDataPath + bglobal.PathDash + "DRUGALLERGY.txt");
                     ds_drugallergy = null; ds_drugallergy.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_drugallergy != null) strWriteErr += "DRUGALLERGY.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isDISABILITY)
             {
@@ -317,7 +322,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_disability.Tables[0], strDataPath + bglobal.PathDash + "DISABILITY.txt");
                     ds_disability = null; ds_disability.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_disability != null) strWriteErr += "DISABILITY.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isLABOR)
             {
@@ -326,7 +331,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_labor.Tables[0], strDataPath + bglobal.PathDash + "LABOR.txt");
                     ds_labor = null; ds_labor.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_labor != null) strWriteErr += "LABOR.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isNEWBORN)
             {
@@ -335,7 +340,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_newborn.Tables[0], strDataPath + bglobal.PathDash + "NEWBORN.txt");
                     ds_newborn = null; ds_newborn.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_newborn != null) strWriteErr += "NEWBORN.txt: " + ex.Message + Environment.NewLine; }
             }
 
             // From here on, the tables are looked up by name instead of by index.
@@ -349,7 +354,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_person.Tables["person"], strDataPath + bglobal.PathDash + "PERSON.txt");
                     ds_person = null; ds_person.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_person != null) strWriteErr += "PERSON.txt: " + ex.Message + Environment.NewLine; }
             }
 
             if (isSERVICE)
@@ -359,7 +364,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_service.Tables["service"], strDataPath + bglobal.PathDash + "SERVICE.txt");
                     ds_service = null; ds_service.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_service != null) strWriteErr += "SERVICE.txt: " + ex.Message + Environment.NewLine; }
             }
 
             if (isADDRESS)
@@ -375,7 +380,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_address.Tables["address"], strDataPath + bglobal.PathDash + "ADDRESS.txt");
                     ds_address = null; ds_address.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_address != null) strWriteErr += "ADDRESS.txt: " + ex.Message + Environment.NewLine; }
             }
 
             if (isDIAGNOSIS_OPD)
@@ -385,7 +390,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_diagnosis_opd.Tables["diagnosis_opd"], strDataPath + bglobal.PathDash + "DIAGNOSIS_OPD.txt");
                     ds_diagnosis_opd = null; ds_diagnosis_opd.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_diagnosis_opd != null) strWriteErr += "DIAGNOSIS_OPD.txt: " + ex.Message + Environment.NewLine; }
             }
 
             if (isAPPOINT)
@@ -400,7 +405,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_appoint.Tables["appoint"], strDataPath + bglobal.PathDash + "APPOINTMENT.txt");
                     ds_appoint = null; ds_appoint.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_appoint != null) strWriteErr += "APPOINTMENT.txt: " + ex.Message + Environment.NewLine; }
             }
 
             if (isSURVEIL)
@@ -410,7 +415,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_surveil.Tables["surveil"], strDataPath + bglobal.PathDash + "SURVEILLANCE.txt");
                     ds_surveil = null; ds_surveil.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_surveil != null) strWriteErr += "SURVEILLANCE.txt: " + ex.Message + Environment.NewLine; }
             }
 
             if (isDRUG)
@@ -420,7 +425,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_drug.Tables["drug"], strDataPath + bglobal.PathDash + "DRUG_OPD.txt");
                     ds_drug = null; ds_drug.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_drug != null) strWriteErr += "DRUG_OPD.txt: " + ex.Message + Environment.NewLine; }
             }
 
             if (isPROCEDURE)
@@ -430,7 +435,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_proced.Tables["proced"], strDataPath + bglobal.PathDash + "PROCEDURE_OPD.txt");
                     ds_proced = null; ds_proced.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_proced != null) strWriteErr += "PROCEDURE_OPD.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isEPI)
             {
@@ -439,7 +444,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_epi.Tables["epi"], strDataPath + bglobal.PathDash + "EPI.txt");
                     ds_epi = null; ds_epi.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_epi != null) strWriteErr += "EPI.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isNUTRI)
             {
@@ -448,7 +453,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_nutri.Tables["nutri"], strDataPath + bglobal.PathDash + "NUTRITION.txt");
                     ds_nutri = null; ds_nutri.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_nutri != null) strWriteErr += "NUTRITION.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isANC)
             {
@@ -457,7 +462,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_anc.Tables["anc"], strDataPath + bglobal.PathDash + "ANC.txt");
                     ds_anc = null; ds_anc.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_anc != null) strWriteErr += "ANC.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isNEWBORNCARE)
             {
@@ -466,7 +471,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_newborncare.Tables["newborncare"], strDataPath + bglobal.PathDash + "NEWBORNCARE.txt");
                     ds_newborncare = null; ds_newborncare.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_newborncare != null) strWriteErr += "NEWBORNCARE.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isPOSTNATAL)
             {
@@ -475,7 +480,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_postnatal.Tables["postnatal"], strDataPath + bglobal.PathDash + "POSTNATAL.txt");
                     ds_postnatal = null; ds_postnatal.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_postnatal != null) strWriteErr += "POSTNATAL.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isNCDSCREEN)
             {
@@ -484,7 +489,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_ncdscreen.Tables["ncdscreen"], strDataPath + bglobal.PathDash + "NCDSCREEN.txt");
                     ds_ncdscreen = null; ds_ncdscreen.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_ncdscreen != null) strWriteErr += "NCDSCREEN.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isCHRONICFU)
             {
@@ -493,7 +498,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_chronicfu.Tables["chronicfu"], strDataPath + bglobal.PathDash + "CHRONICFU.txt");
                     ds_chronicfu = null; ds_chronicfu.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_chronicfu != null) strWriteErr += "CHRONICFU.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isLABFU)
             {
@@ -502,7 +507,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_labfu.Tables["labfu"], strDataPath + bglobal.PathDash + "LABFU.txt");
                     ds_labfu = null; ds_labfu.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_labfu != null) strWriteErr += "LABFU.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isCARD)
             {
@@ -511,7 +516,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_card.Tables["card"], strDataPath + bglobal.PathDash + "CARD.txt");
                     ds_card = null; ds_card.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_card != null) strWriteErr += "CARD.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isHOME)
             {
@@ -520,7 +525,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_home.Tables["home"], strDataPath + bglobal.PathDash + "HOME.txt");
                     ds_home = null; ds_home.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_home != null) strWriteErr += "HOME.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isDEATH)
             {
@@ -529,7 +534,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_death.Tables["death"], strDataPath + bglobal.PathDash + "DEATH.txt");
                     ds_death = null; ds_death.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_death != null) strWriteErr += "DEATH.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isFP)
             {
@@ -538,7 +543,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_fp.Tables["fp"], strDataPath + bglobal.PathDash + "FP.txt");
                     ds_fp = null; ds_fp.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_fp != null) strWriteErr += "FP.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isCHRONIC)
             {
@@ -547,7 +552,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_chronic.Tables["chronic"], strDataPath + bglobal.PathDash + "CHRONIC.txt");
                     ds_chronic = null; ds_chronic.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_chronic != null) strWriteErr += "CHRONIC.txt: " + ex.Message + Environment.NewLine; }
             }
             if (isWOMEN)
             {
@@ -556,7 +561,7 @@ namespace chk_update_rep
                     new butil1().datatotext43(ds_women.Tables["women"], strDataPath + bglobal.PathDash + "WOMEN.txt");
                     ds_women = null; ds_women.Dispose();
                 }
-                catch { }
+                catch (Exception ex) { if (ds_women != null) strWriteErr += "WOMEN.txt: " + ex.Message + Environment.NewLine; }
             }
 
             // This check runs after all the writes above, so on the tick where the last required
@@ -606,7 +611,10 @@ namespace chk_update_rep
                     ZipOut.Finish();
                     ZipOut.Close();
                 }
-                MessageBox.Show("ประมวลผลเรียบร้อย", "แจ้งทราบ", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                if (strWriteErr != "")
+                    MessageBox.Show("เขียนไฟล์ไม่สำเร็จ" + Environment.NewLine + strWriteErr, "แจ้งทราบ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                else
+                    MessageBox.Show("ประมวลผลเรียบร้อย", "แจ้งทราบ", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
     }
