@@ -12,9 +12,6 @@ namespace chk_update_rep
 {
     public partial class file43 : System.Windows.Forms.Form
     {
-        /// <summary>The files whose write failed on the current tick.</summary>
-        string strWriteErr = "";
-
         /// <summary>
         /// Runs on every tick of timer_chkFinish. Each tick re-reads every category's status box,
         /// writes out whichever categories are marked finished, and then checks whether the whole
@@ -84,7 +81,7 @@ namespace chk_update_rep
             // tick throw and are passed over. Any other exception, such as Tables[0] on a DataSet
             // with no tables, leaves the DataSet as it is and adds the file to strWriteErr, which
             // the finish step shows in place of its success message.
-            strWriteErr = "";
+            string strWriteErr = "";
             if (isCHARGE_OPD)
             {
                 try
